@@ -1,6 +1,4 @@
-using LorvaTix.Api.Instance;
 using LorvaTix.Globalization;
-using LorvaTix.Models;
 using LorvaTix.Models.Enums;
 using LorvaTix.Models.Settings;
 using LorvaTix.Popups;
@@ -53,7 +51,7 @@ namespace LorvaTix.BaseClass
             if ((GlobalSettings.DeviceConnection.IsConnected))
             {
                 //连接显示
-                if (GlobalSettings.DeviceConnection.ConnectType == EnumConnectType.USB)
+                if (GlobalSettings.DeviceConnection.ConnectType == EnumConnectType.Hardware)
                 {
                     InitUsbView();
                 }
@@ -91,7 +89,7 @@ namespace LorvaTix.BaseClass
         {
             if (status)
             {
-                if (GlobalSettings.DeviceConnection.ConnectType == EnumConnectType.USB
+                if (GlobalSettings.DeviceConnection.ConnectType == EnumConnectType.Hardware
                     && IsHandleCreated)
                 {
                     Invoke(new Action(() =>

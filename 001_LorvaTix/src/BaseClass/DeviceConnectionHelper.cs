@@ -1,5 +1,4 @@
 using Glossmeter;
-using Glossmeter.Cmd;
 using Glossmeter.Entitys;
 using Glossmeter.Enums;
 using Glossmeter.Interface;
@@ -9,12 +8,10 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using LorvaTix.Api;
 using LorvaTix.Globalization;
-using LorvaTix.Models;
 using LorvaTix.Models.Enums;
 using LorvaTix.Models.Params;
 using LorvaTix.Models.Settings;
 using LorvaTix.Tools;
-using LorvaTix.Tools.Tools;
 
 namespace LorvaTix.BaseClass
 {

@@ -1,5 +1,4 @@
 using Glossmeter;
-using Glossmeter.Cmd;
 using Glossmeter.Entitys;
 using Glossmeter.Enums;
 using Glossmeter.Interface;
@@ -12,7 +11,6 @@ using LorvaTix.Models.Enums;
 using LorvaTix.Models.Params;
 using LorvaTix.Models.Settings;
 using LorvaTix.Tools;
-using LorvaTix.Tools.Tools;
 
 namespace LorvaTix.BaseClass
 {
@@ -185,7 +183,7 @@ namespace LorvaTix.BaseClass
             }
 
             ExecutionStatus = 1;
-            var reData = await Device.Gloss.SendCalibrationAsync(calibrationType);
+            var reData = await Device.Gloss.SendCalibrationAsync((Glossmeter.Enums.EnumCalibrationType)calibrationType);
             ExecutionStatus = 0;
             reResult.Success = reData.Success;
             // Calibration returns no data, only success and a message.

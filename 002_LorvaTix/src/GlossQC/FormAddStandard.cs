@@ -7,7 +7,6 @@ using LorvaTix.Globalization;
 using LorvaTix.GlossQC.AppCode;
 using LorvaTix.Models.Entitys;
 using LorvaTix.Models.Enums;
-using LorvaTix.Models.Gloss;
 using LorvaTix.Models.Settings;
 using LorvaTix.Tools;
 using DevExpress.XtraEditors;
@@ -183,7 +182,7 @@ namespace LorvaTix.GlossQC
 
             StandardData = new ViewMeasureData()
             {
-                DataType = EnumMeasureDataType.Standard_Type1,
+                DataType = EnumMeasureDataType.Standard,
                 Uid = Guid.NewGuid().ToString(),
                 GroupUid = Guid.NewGuid().ToString()
                 ,

@@ -77,7 +77,7 @@ namespace LorvaTix.GlossQC
         private async void btnStart_Click(object sender, EventArgs e)
         {
             // Clicks while the helper is not Ready are ignored with no message.
-            if (DeviceConnectionHelper.ExecutionStatus != ExecutionStatusEnum.Ready)
+            if (DeviceConnectionHelper.ExecutionStatus != (int)EnumExecutionStatus.Open)
             {
                 return;
             }
@@ -105,7 +105,7 @@ namespace LorvaTix.GlossQC
             switch (caliberateList[0])
             {
                 case EnumCalibrationType.ZeroCalibration: GlobalSettings.DeviceCalibrationInfo.ZeroCalibrationTime = DateTime.Now; break;
-                case EnumCalibrationType.IntegratedFormWhite: GlobalSettings.DeviceCalibrationInfo.CalibrationTime = DateTime.Now; break;
+                case EnumCalibrationType.Calibration: GlobalSettings.DeviceCalibrationInfo.CalibrationTime = DateTime.Now; break;
             }
             GlobalSettings.DeviceCalibrationInfo.Save();
 
@@ -140,7 +140,7 @@ namespace LorvaTix.GlossQC
                 switch (item)
                 {
                     case EnumCalibrationType.ZeroCalibration: GlobalSettings.DeviceCalibrationInfo.ZeroCalibrationTime = DateTime.Now; break;
-                    case EnumCalibrationType.IntegratedFormWhite: GlobalSettings.DeviceCalibrationInfo.CalibrationTime = DateTime.Now; break;
+                    case EnumCalibrationType.Calibration: GlobalSettings.DeviceCalibrationInfo.CalibrationTime = DateTime.Now; break;
                 }
             }
             GlobalSettings.DeviceCalibrationInfo.Save();

@@ -143,7 +143,7 @@ namespace LorvaTix.GlossQC
 
                     // Each sample is converted with its standard passed in, which ties it to that
                     // standard's group.
-                    var measureData = dataHandler.ConvertToViewMeasureData(sampleResult.Result, Models.Enums.EnumMeasureDataType.OneTest, j + 1, sampleResult.Result.Name, standard: standard);
+                    var measureData = dataHandler.ConvertToViewMeasureData(sampleResult.Result, Models.Enums.EnumMeasureDataType.Sample, j + 1, sampleResult.Result.Name, standard: standard);
                     measureDatas.Add(measureData);
                     BaseClass.PopupForm.ProgressForm.UpdateProgress.Invoke(measureDatas.Count, MultiLanguage.ToMultiLanguage("正在读取数据") + "...");
                 }
@@ -289,7 +289,7 @@ namespace LorvaTix.GlossQC
                     // 同一个标准板下的样板
                     displayList.AddRange(
                     this.MeasureDataList
-                    .FindAll(i => i.DataType == Models.Enums.EnumMeasureDataType.OneTest && i.GroupUid == currentStandard.GroupUid)
+                    .FindAll(i => i.DataType == Models.Enums.EnumMeasureDataType.Sample && i.GroupUid == currentStandard.GroupUid)
                     .OrderBy(i => i.Index));
                 }
 

@@ -3,7 +3,6 @@ using LorvaTix.GlossQC.AppCode;
 using LorvaTix.Globalization;
 using LorvaTix.Models.Entitys;
 using LorvaTix.Models.Enums;
-using LorvaTix.Models.Files;
 using LorvaTix.Models.Settings;
 using LorvaTix.Popups;
 using DevExpress.XtraBars;
@@ -11,7 +10,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList.Nodes;
 using Glossmeter.Entitys;
-using Glossmeter.Helpers;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -19,13 +17,10 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using System.IO;
 using LorvaTix.Tools;
-using LorvaTix.GlossQC.ReportBuilder;
-using DevExpress.XtraBars.Docking2010.Views.Tabbed;
 
 namespace LorvaTix.GlossQC
 {
@@ -342,7 +337,7 @@ namespace LorvaTix.GlossQC
         private async void ToolMeasureStandard_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Measuring is ignored entirely unless the device connection is open.
-            if (DeviceConnectionHelper.ExecutionStatus != EnumExecutionStatus.Open) return;
+            if (DeviceConnectionHelper.ExecutionStatus != (int)EnumExecutionStatus.Open) return;
             if (!GlobalSettings.DeviceConnection.IsConnected)//判断是否连接
             {
                 FormShowHelper.ShowMessage(MultiLanguage.ToMultiLanguage("仪器未连接"), null);
@@ -457,7 +452,7 @@ namespace LorvaTix.GlossQC
         private void ToolMeasureSample_ItemClick(object sender, ItemClickEventArgs e)
         {
 
-            if (DeviceConnectionHelper.ExecutionStatus != EnumExecutionStatus.Open) return;
+            if (DeviceConnectionHelper.ExecutionStatus != (int)EnumExecutionStatus.Open) return;
 
             if (!GlobalSettings.DeviceConnection.IsConnected)//判断是否连接
             {
@@ -519,7 +514,7 @@ namespace LorvaTix.GlossQC
         /// <param name="measureType"></param>
         private async void SampleMeasure(EnumMeasureType measureType)
         {
-            if (DeviceConnectionHelper.ExecutionStatus != EnumExecutionStatus.Open) return;
+            if (DeviceConnectionHelper.ExecutionStatus != (int)EnumExecutionStatus.Open) return;
             MeasureDataType = EnumMeasureDataType.Sample;
             FormShowHelper.ShowLoadingForm(MultiLanguage.ToMultiLanguage("测量中") + "...");
             var res = await DeviceConnectionHelper.GlossSendMeasureAsync();

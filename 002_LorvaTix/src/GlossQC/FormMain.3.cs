@@ -1,7 +1,6 @@
 using LorvaTix.BaseClass;
 using LorvaTix.BaseClass.PopupForm;
 using LorvaTix.GlossQC.AppCode;
-using LorvaTix.GlossQC.Properties;
 using LorvaTix.Gloss.DbManage;
 using LorvaTix.Models.Entitys;
 using LorvaTix.Models.Enums;
@@ -11,15 +10,12 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 using Glossmeter;
-using Glossmeter.Globals;
 using Glossmeter.Structs;
 using Newtonsoft.Json;
 using System;
@@ -152,7 +148,7 @@ namespace LorvaTix.GlossQC
                 // passes only White.
                 List<EnumCalibrationType> types = new List<EnumCalibrationType>
         {
-            EnumCalibrationType.Zero
+            EnumCalibrationType.ZeroCalibration
         };
                 FormCalibration form = new FormCalibration(types, true);
                 FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false);
@@ -170,7 +166,7 @@ namespace LorvaTix.GlossQC
             {
                 List<EnumCalibrationType> types = new List<EnumCalibrationType>
         {
-            EnumCalibrationType.White
+            EnumCalibrationType.Calibration
         };
                 FormCalibration form = new FormCalibration(types, true);
                 FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false);

@@ -92,7 +92,7 @@ namespace LorvaTix.GlossQC
                 // A row in the sample grid can hold standard data, so it gets the standard menu
                 // instead of the sample menu.
                 if ((gridViewSample.GetRow(info.RowHandle) as ViewMeasureData).DataType ==
-                    EnumMeasureDataType.StandardData)
+                    EnumMeasureDataType.Standard)
                     popupMenuStandard.ShowPopup(MousePosition);
                 else
                     popupMenuSample.ShowPopup(MousePosition);

@@ -1,10 +1,8 @@
 using LorvaTix.BaseClass;
 using LorvaTix.BaseClass.ToolClass;
 using LorvaTix.GlossQC.AppCode;
-using LorvaTix.GlossReLab.AppCode;
 using LorvaTix.Globalization;
 using LorvaTix.Tools;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraEditors;
@@ -26,16 +24,11 @@ using Glossmeter.Entitys;
 using LorvaTix.Gloss.DbManage;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraEditors.DXErrorProvider;
 using LorvaTix.Models.Settings;
 using LorvaTix.Models.Entitys;
 using LorvaTix.Models.Tables;
-using LorvaTix.Models.BaseEntitys;
 using LorvaTix.Models.Params;
 using LorvaTix.Models.Enums;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraCharts.Native;
-using GlossMeter.Core.Entitys;
 using LorvaTix.GlossQC;
 
 namespace LorvaTix.GlossQC
@@ -172,7 +165,7 @@ namespace LorvaTix.GlossQC
                 }
                 // Samples are tied to a standard by GroupUid, so this returns every sample of the
                 // focused standard, not only the rows currently shown in the grid.
-                return MeasureDataList.FindAll(i => i.DataType == EnumMeasureDataType.SampleData && i.GroupUid == currentStandard.GroupUid);
+                return MeasureDataList.FindAll(i => i.DataType == EnumMeasureDataType.Sample && i.GroupUid == currentStandard.GroupUid);
 
             }
         }
@@ -456,7 +449,7 @@ namespace LorvaTix.GlossQC
         {
             // The returned string is a message for the caller. Samples cannot be recorded until a
             // standard is focused, and null means the data was accepted.
-            if (measureDataType == EnumMeasureDataType.SampleData && currentStandard == null)
+            if (measureDataType == EnumMeasureDataType.Sample && currentStandard == null)
             {
                 return MultiLanguage.ToMultiLanguage("请先测量标样");
             }
@@ -469,7 +462,7 @@ namespace LorvaTix.GlossQC
             }
             // Each sample is converted against the focused standard. Standards are given null,
             // since they have no reference.
-            ViewMeasureData standData = measureDataType == EnumMeasureDataType.SampleData ? currentStandard : null;
+            ViewMeasureData standData = measureDataType == EnumMeasureDataType.Sample ? currentStandard : null;
             foreach (var glossData in glossDatas)
             {
                 var measureData = dataHandler.ConvertToViewMeasureData(glossData, measureDataType, dataIndex++, standData);
@@ -481,7 +474,7 @@ namespace LorvaTix.GlossQC
 
             // Only new standard readings change the standard grid. The sample grid, tree and curve
             // are refreshed for both types.
-            if (measureDataType == EnumMeasureDataType.TargetData)
+            if (measureDataType == EnumMeasureDataType.Standard)
             {
                 RefreshStandard();
             }

@@ -1,7 +1,6 @@
 using LorvaTix.BaseClass;
 using LorvaTix.GlossQC.AppCode;
 using LorvaTix.Globalization;
-using LorvaTix.Models.Constants;
 using LorvaTix.Models.Enums;
 using LorvaTix.Models.Settings;
 using LorvaTix.Tools;
@@ -67,8 +66,8 @@ namespace LorvaTix.GlossQC
             // 测量设置
             {
                 // 测量类型
-                rdoContinuity.Checked = GlobalSettings.QCMeasureSetting.MeasureType == EnumMeasureType.Continuity;
-                rdoAverage.Checked = GlobalSettings.QCMeasureSetting.MeasureType == EnumMeasureType.Average;
+                rdoContinuity.Checked = GlobalSettings.QCMeasureSetting.MeasureType == EnumMeasureType.Continuous;
+                rdoAverage.Checked = GlobalSettings.QCMeasureSetting.MeasureType == EnumMeasureType.ArithmeticMean;
                 rdoSingle.Checked = GlobalSettings.QCMeasureSetting.MeasureType == EnumMeasureType.Single;
 
                 // 自动命名
@@ -325,7 +324,7 @@ namespace LorvaTix.GlossQC
                 // needed because the global settings must see the update.
                 XGlossQC_MeasureSetting config = GlobalSettings.QCMeasureSetting;
                 // If no measure type radio is checked, the setting falls back to Continuity.
-                config.MeasureType = rdoSingle.Checked ? EnumMeasureType.Single : (rdoAverage.Checked ? EnumMeasureType.Average : EnumMeasureType.Continuity);
+                config.MeasureType = rdoSingle.Checked ? EnumMeasureType.Single : (rdoAverage.Checked ? EnumMeasureType.ArithmeticMean : EnumMeasureType.Continuous);
                 config.AutoName = chkAutoName.Checked;
                 config.TargetNameFormat = standardValue;
                 config.SampleNameFormat = sampleValue;

@@ -38,20 +38,20 @@ namespace LorvaTix.GlossQC
             //根据设备型号显示光源角度
             if (listAngle.Count > 0)
             {
-                this.pnl20.Visible = listAngle.Contains(EnumMeasureAngle.Angle20);
-                this.pnl60.Visible = listAngle.Contains(EnumMeasureAngle.Angle60);
-                this.pnl85.Visible = listAngle.Contains(EnumMeasureAngle.Angle85);
+                this.pnl20.Visible = listAngle.Contains(EnumMeasureAngle.Angle_20);
+                this.pnl60.Visible = listAngle.Contains(EnumMeasureAngle.Angle_60);
+                this.pnl85.Visible = listAngle.Contains(EnumMeasureAngle.Angle_85);
             }
             //设置选中
-            if (GlobalSettings.QCDeviceSetting.MeasureAngles.Contains(EnumMeasureAngle.Angle20) && pnl20.Visible)
+            if (GlobalSettings.QCDeviceSetting.MeasureAngles.Contains(EnumMeasureAngle.Angle_20) && pnl20.Visible)
             {
                 chk_Device_Gloss20.Checked = true;
             }
-            if (GlobalSettings.QCDeviceSetting.MeasureAngles.Contains(EnumMeasureAngle.Angle60) && pnl60.Visible)
+            if (GlobalSettings.QCDeviceSetting.MeasureAngles.Contains(EnumMeasureAngle.Angle_60) && pnl60.Visible)
             {
                 chk_Device_Gloss60.Checked = true;
             }
-            if (GlobalSettings.QCDeviceSetting.MeasureAngles.Contains(EnumMeasureAngle.Angle85) && pnl85.Visible)
+            if (GlobalSettings.QCDeviceSetting.MeasureAngles.Contains(EnumMeasureAngle.Angle_85) && pnl85.Visible)
             {
                 chk_Device_Gloss85.Checked = true;
             }
@@ -80,12 +80,12 @@ namespace LorvaTix.GlossQC
             // Device values go through GetGlossValue and are rounded for display. For example,
             // with 1 decimal place, 92.46 shows as 92.5. Edited values go back through
             // ImportValueConvertToGloss, so the two conversions must stay matched.
-            this.spOriGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_20, EnumMeasureAngle.Angle20), decimalPlaces);
-            this.spOriGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_60, EnumMeasureAngle.Angle60), decimalPlaces);
-            this.spOriGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_85, EnumMeasureAngle.Angle85), decimalPlaces);
-            this.spGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_20, EnumMeasureAngle.Angle20), decimalPlaces);
-            this.spGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_60, EnumMeasureAngle.Angle60), decimalPlaces);
-            this.spGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_85, EnumMeasureAngle.Angle85), decimalPlaces);
+            this.spOriGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_20, EnumMeasureAngle.Angle_20), decimalPlaces);
+            this.spOriGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_60, EnumMeasureAngle.Angle_60), decimalPlaces);
+            this.spOriGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_85, EnumMeasureAngle.Angle_85), decimalPlaces);
+            this.spGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_20, EnumMeasureAngle.Angle_20), decimalPlaces);
+            this.spGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_60, EnumMeasureAngle.Angle_60), decimalPlaces);
+            this.spGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_85, EnumMeasureAngle.Angle_85), decimalPlaces);
         }
 
         private void chk_Device_Gloss20_CheckedChanged(object sender, EventArgs e)
@@ -149,15 +149,15 @@ namespace LorvaTix.GlossQC
             GlossMeasureResult result = orginMeasureResult.DeepClone();
             if (chk_Device_Gloss20.Checked)
             {
-                result.Gloss_20 = GlobalDataHandler.ImportValueConvertToGloss(gloss20, EnumMeasureAngle.Angle20);
+                result.Gloss_20 = GlobalDataHandler.ImportValueConvertToGloss(gloss20, EnumMeasureAngle.Angle_20);
             }
             if (chk_Device_Gloss60.Checked)
             {
-                result.Gloss_60 = GlobalDataHandler.ImportValueConvertToGloss(gloss60, EnumMeasureAngle.Angle60);
+                result.Gloss_60 = GlobalDataHandler.ImportValueConvertToGloss(gloss60, EnumMeasureAngle.Angle_60);
             }
             if (chk_Device_Gloss85.Checked)
             {
-                result.Gloss_85 = GlobalDataHandler.ImportValueConvertToGloss(gloss85, EnumMeasureAngle.Angle85);
+                result.Gloss_85 = GlobalDataHandler.ImportValueConvertToGloss(gloss85, EnumMeasureAngle.Angle_85);
             }
             FormShowHelper.ShowLoadingForm();
             var ret = await DeviceConnectionHelper.GlossSendStandardBoardDataAsync(result);

@@ -176,7 +176,7 @@ namespace LorvaTix.GlossQC.AppCode
         /// The resulting Index is maxIndex + 1. A sample without a standard gets a new GroupUid and
         /// no difference values.
         /// </summary>
-        public ViewMeasureData ConvertToViewMeasureData(Glossmeter.Entitys.GlossMeasureResult result, EnumMeasureDataType measureDataType, int maxIndex, string name, string remark, ViewMeasureData standard = null)
+        public ViewMeasureData ConvertToViewMeasureData(Glossmeter.Entitys.GlossMeasureResult result, EnumMeasureDataType measureDataType, int maxIndex, string name, string remark = null, ViewMeasureData standard = null)
         {
             var groupUid = standard?.GroupUid ?? Guid.NewGuid().ToString();
             ViewMeasureData view = new ViewMeasureData()
