@@ -35,12 +35,10 @@ namespace LorvaTix.Models.Settings
     }
 
     /// <summary>
-    /// 仪器校准记录：按仪器序列号保存上次校准时间，超过间隔即需重新校准
+    /// 仪器校准记录：上次校准时间，超过间隔即需重新校准
     /// </summary>
     public class DeviceCalibrationInfo
     {
-        /// <summary>记录所属仪器序列号</summary>
-        public string SerialNumber { get; set; }
         public DateTime? ZeroCalibrationTime { get; set; }
         public DateTime? CalibrationTime { get; set; }
         /// <summary>零点校准间隔（小时）</summary>
@@ -60,24 +58,14 @@ namespace LorvaTix.Models.Settings
             return IsDue(CalibrationTime, CalibrationIntervalHours);
         }
 
-        // Times recorded for another meter do not count for the connected one.
-        private bool IsDue(DateTime? time, int hours)
+        private static bool IsDue(DateTime? time, int hours)
         {
-            if (time == null || SerialNumber != (GlobalSettings.DeviceInfo.SerialNumber ?? string.Empty)) return true;
-            return time.Value.AddHours(hours) < DateTime.Now;
+            return time == null || time.Value.AddHours(hours) < DateTime.Now;
         }
 
-        /// <summary>保存校准记录（归属当前仪器）</summary>
+        /// <summary>保存校准记录</summary>
         public void Save()
         {
-            string serial = GlobalSettings.DeviceInfo.SerialNumber ?? string.Empty;
-            if (SerialNumber != serial)
-            {
-                // A new meter starts without the previous meter's times except the ones just set.
-                if (ZeroCalibrationTime < DateTime.Now.AddMinutes(-1)) ZeroCalibrationTime = null;
-                if (CalibrationTime < DateTime.Now.AddMinutes(-1)) CalibrationTime = null;
-                SerialNumber = serial;
-            }
             GlobalSettings.Save(this);
         }
     }

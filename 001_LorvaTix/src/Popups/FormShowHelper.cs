@@ -100,8 +100,9 @@ namespace LorvaTix
                 Rectangle area = owner == null ? Screen.PrimaryScreen.WorkingArea : owner.Bounds;
                 loadingForm.Location = new Point(area.X + (area.Width - loadingForm.Width) / 2, area.Y + (area.Height - loadingForm.Height) / 2);
                 if (!loadingForm.Visible) loadingForm.Show();
-                // The start screen is shown before the message loop runs, so it is painted at once.
                 loadingForm.Refresh();
+                // The start screen is shown before the message loop runs, so its controls are painted here.
+                if (isScreen) Application.DoEvents();
                 return 0;
             });
         }

@@ -232,14 +232,12 @@ namespace DevExpress.XtraBars
             if (Large)
             {
                 v.Image = GetImage(true);
-                v.ImageScaling = ToolStripItemImageScaling.None;
-                v.TextImageRelation = TextImageRelation.ImageAboveText;
             }
             return v;
         }
     }
 
-    /// <summary>大按钮项（图像在文字上方）</summary>
+    /// <summary>大按钮项（显示大图像）</summary>
     public class BarLargeButtonItem : BarButtonItem
     {
         internal override bool Large { get { return true; } }
@@ -331,7 +329,7 @@ namespace DevExpress.XtraBars
     /// <summary>工具栏（主菜单、工具栏或状态栏）</summary>
     public class Bar
     {
-        public Bar() { LinksPersistInfo = new LinksInfo(); LinksPersistInfo.Changed += () => { if (Strip != null) BarManager.Fill(Strip.Items, LinksPersistInfo, Kind); }; OptionsBar = new BarOptions(); BarAppearance = new StateAppearances(); DockStyle = BarDockStyle.Top; }
+        public Bar() { LinksPersistInfo = new LinksInfo(); LinksPersistInfo.Changed += () => { if (Strip != null) { BarManager.Fill(Strip.Items, LinksPersistInfo, Kind); BarDockControl.FitHeight(Strip); } }; OptionsBar = new BarOptions(); BarAppearance = new StateAppearances(); DockStyle = BarDockStyle.Top; }
         public string BarName { get; set; }
         public string Text { get; set; }
         public BarCanDockStyle CanDockStyle { get; set; }
@@ -414,6 +412,7 @@ namespace DevExpress.XtraBars
                 if (bar == StatusBar) { s = new StatusStrip { SizingGrip = false }; bar.Kind = ViewKind.Status; }
                 else if (bar == MainMenu) { s = new MenuStrip(); bar.Kind = ViewKind.Menu; }
                 else { s = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden }; bar.Kind = ViewKind.Tool; }
+                if (bar.LinksPersistInfo.Any(l => l.Item is BarLargeButtonItem)) s.ImageScalingSize = new Size(32, 32);
                 s.Text = bar.Text;
                 bar.Strip = s;
                 Fill(s.Items, bar.LinksPersistInfo, bar.Kind);
@@ -459,9 +458,18 @@ namespace DevExpress.XtraBars
 
         internal void SetSide(DockStyle side) { Side = side; Dock = side; Fit(); }
 
+        /// <summary>工具条高度按最高的项（大图像按钮）</summary>
+        internal static void FitHeight(ToolStrip s)
+        {
+            if (s is MenuStrip || s is StatusStrip) return;
+            int h = s.Items.Cast<ToolStripItem>().Select(i => i.GetPreferredSize(Size.Empty).Height).DefaultIfEmpty(0).Max() + 6;
+            if (h > s.Height) { s.AutoSize = false; s.Height = h; }
+        }
+
         internal void AddStrip(ToolStrip s)
         {
-            s.Dock = Vertical ? DockStyle.Left : DockStyle.Top;
+            FitHeight(s);
+            s.Dock = Vertical ? DockStyle.Left : Side == DockStyle.Bottom ? DockStyle.Bottom : DockStyle.Top;
             Controls.Add(s);
             Controls.SetChildIndex(s, 0);
             s.SizeChanged += (o, e) => Fit();

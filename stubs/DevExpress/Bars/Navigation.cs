@@ -1,6 +1,6 @@
 // Stand-in for DevExpress (not served): XtraBars navigation frame and tab pane (one page shown at a time) and the XtraTab page type.
 using System;
-using System.Collections;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
@@ -162,9 +162,9 @@ namespace DevExpress.XtraBars.Navigation
     /// <summary>磁贴栏（只提供分组集合）</summary>
     public class TileBar : Control
     {
-        public TileBar() { Groups = new ArrayList(); }
+        public TileBar() { Groups = new List<DevExpress.XtraEditors.TileGroup>(); }
         /// <summary>分组</summary>
-        public ArrayList Groups { get; private set; }
+        public List<DevExpress.XtraEditors.TileGroup> Groups { get; private set; }
     }
 }
 

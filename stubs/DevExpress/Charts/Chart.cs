@@ -201,7 +201,7 @@ namespace DevExpress.XtraCharts
             g.SmoothingMode = SmoothingMode.AntiAlias;
             var xy = diagram as XYDiagram ?? new XYDiagram();
             var list = Series.Where(s => s.Visible).ToList();
-            if (list.Count == 0) return;
+            if (!list.Any(s => s.Points.Any(p => !double.IsNaN(p.Value)))) return;
             var colors = list.Select((s, i) => s.View != null && !s.View.Color.IsEmpty ? s.View.Color : Palette[i % Palette.Length]).ToList();
             var pts = list.SelectMany(s => s.Points).Where(p => !double.IsNaN(p.Value)).ToList();
             // 参数：全部为数值（非字符串）或指定 Numerical 时按数值，否则按类别

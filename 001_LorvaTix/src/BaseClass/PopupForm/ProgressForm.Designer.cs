@@ -25,6 +25,7 @@ namespace LorvaTix.BaseClass.PopupForm
             // 
             // pnlMain
             // 
+            this.pnlMain.BackColor = System.Drawing.Color.White;
             this.pnlMain.Controls.Add(this.labText);
             this.pnlMain.Controls.Add(this.labPercent);
             this.pnlMain.Controls.Add(this.progressBar);
