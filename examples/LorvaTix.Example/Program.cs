@@ -144,6 +144,8 @@ namespace LorvaTix.Example
 
             Console.WriteLine("ExampleControl zh-CN: " + control.Texts);
             GlobalLanguage.Load(EnumLanguage.English);
+            // 示例控件自己的译文（程序的语言库里没有它）
+            GlobalLanguage.LanguageLibrary.Forms.Add(new FormItem { Key = "ExampleControl", Value = "Example", Controls = { new Item { Key = "lblTitle", Value = "Gloss example" }, new Item { Key = "btnMeasure", Value = "Measure" } } });
             form.Show(); // 载入时 BaseUserControl.OnLoad 翻译
             Console.WriteLine("ExampleControl en-US: " + control.Texts);
             return form;
