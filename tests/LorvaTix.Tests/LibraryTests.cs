@@ -216,8 +216,6 @@ namespace LorvaTix.Tests
             TestHost.Ui(() =>
             {
                 new DbSetting().RefreshDatabase();
-                // DbSetting finds the table classes in Application.StartupPath, the test runner's folder here: make the table as it does
-                DbSetting.Db.CodeFirst.SetStringDefaultLength(200).InitTables(typeof(TGlossData));
                 var manager = new GlossManager();
                 string tag = "lib-" + Guid.NewGuid().ToString("N").Substring(0, 8);
                 var rows = Enumerable.Range(1, 5).Select(i => new MeasureData { Name = "P-" + i, Remark = tag, CreateTime = DateTime.Now, Gloss_60 = 90 + i }).ToList();

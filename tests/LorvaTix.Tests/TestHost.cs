@@ -1,6 +1,8 @@
 using LorvaTix.BaseClass;
+using LorvaTix.Gloss.DbManage;
 using LorvaTix.GlossQC;
 using LorvaTix.Models.Settings;
+using LorvaTix.Models.Tables;
 using System;
 using System.Diagnostics;
 using System.IO;
@@ -38,6 +40,10 @@ namespace LorvaTix.Tests
             Environment.SetEnvironmentVariable("GLOSSMETER_READINGS", Readings);
             Environment.SetEnvironmentVariable("LORVATIX_FEATURE_URL", "http://127.0.0.1:1/");
             GlobalSettings.LoadSettings();
+            // DbSetting finds the table classes in Application.StartupPath, the test runner's folder here:
+            // the local library's table is made once as DbSetting makes it.
+            new DbSetting().RefreshDatabase();
+            DbSetting.Db.CodeFirst.SetStringDefaultLength(200).InitTables(typeof(TGlossData));
             DeviceConnectionHelper.InitConnect();
             var ready = new System.Threading.ManualResetEvent(false);
             Control owner = null;
