@@ -29,7 +29,7 @@ namespace LorvaTix.GlossQC
         private bool activeCalibration { get; set; }
 
         /// <param name="_activeCalibration">是否强制校准（为 true 时隐藏跳过校准按钮）</param>
-        public FormCalibration(List<EnumCalibrationType> caliberateTypes, bool _activeCalibration = true)
+        public FormCalibration(List<EnumCalibrationType> caliberateTypes, bool _activeCalibration = false)
         {
             // The caller's list is kept by reference, not copied, so finished steps also vanish
             // from the caller's list. It must hold at least one step, since index 0 is read on

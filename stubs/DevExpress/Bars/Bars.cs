@@ -144,7 +144,7 @@ namespace DevExpress.XtraBars
         public string Hint { get { return hint; } set { hint = value; foreach (var v in Views) v.ToolTipText = value; } }
         public bool Enabled { get { return enabled; } set { enabled = value; foreach (var v in Views) v.Enabled = value; } }
         /// <summary>可见性</summary>
-        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; foreach (var v in Views) v.Available = value != BarItemVisibility.Never; } }
+        public BarItemVisibility Visibility { get { return visibility; } set { visibility = value; foreach (var v in Views) { v.Available = value != BarItemVisibility.Never; if (v.Owner != null) v.Owner.PerformLayout(); } } }
         /// <summary>快捷键（菜单中生效）</summary>
         public BarShortcut ItemShortcut
         {
