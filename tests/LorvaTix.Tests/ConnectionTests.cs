@@ -31,41 +31,6 @@ namespace LorvaTix.Tests
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
 
         #region helpers
-        /// <summary>Acts on the first shown modal form of type T from inside its modal loop, before the host answers it.</summary>
-        private sealed class ModalDriver<T> : IMessageFilter where T : Form
-        {
-            private readonly Func<T, bool> act;
-            public bool Done;
-            public ModalDriver(Func<T, bool> act) { this.act = act; }
-            public bool PreFilterMessage(ref Message m)
-            {
-                if (Done) return false;
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal && f.Visible);
-                if (form != null) Done = act(form);
-                return false;
-            }
-        }
-
-        private static void Drive<T>(Func<T, bool> act, Action run) where T : Form
-        {
-            var driver = new ModalDriver<T>(act);
-            Application.AddMessageFilter(driver);
-            try { run(); TestHost.WaitFor(() => driver.Done, 10000); }
-            finally { Application.RemoveMessageFilter(driver); }
-        }
-
-        /// <summary>Connects /dev/ttyS0 without blocking the UI thread (open forms marshal the connect event to it).</summary>
-        private static void Connect()
-        {
-            if (!DeviceConnectionHelper.IsConnected)
-            {
-                var open = DeviceConnectionHelper.OpenConnect("/dev/ttyS0");
-                TestHost.WaitFor(() => open.IsCompleted);
-                Assert.True(open.Result);
-            }
-            TestHost.Connect();
-        }
-
         private static void Disconnect()
         {
             DeviceConnectionHelper.CloseConnect();
@@ -111,7 +76,7 @@ namespace LorvaTix.Tests
         {
             TestHost.Ui(() =>
             {
-                Connect();
+                TestHost.Connect();
                 var form = TestHost.OpenMain();
                 try
                 {
@@ -140,7 +105,7 @@ namespace LorvaTix.Tests
         {
             TestHost.Ui(() =>
             {
-                Connect();
+                TestHost.Connect();
                 Disconnect();
                 var form = TestHost.OpenMain();
                 var dlg = new DeviceConnctionForm();
@@ -187,7 +152,7 @@ namespace LorvaTix.Tests
                     Assert.Equal(Tr("仪器未连接"), status.Text);
                     Assert.False(model.Visible);
                 }
-                finally { dlg.Dispose(); form.Dispose(); Connect(); }
+                finally { dlg.Dispose(); form.Dispose(); TestHost.Connect(); }
             });
         }
 
@@ -196,7 +161,7 @@ namespace LorvaTix.Tests
         {
             TestHost.Ui(() =>
             {
-                Connect();
+                TestHost.Connect();
                 object wmi = typeof(DeviceConnectionHelper).GetField("wmiHelper", Any).GetValue(null);
                 Action<string, string> raise = (name, port) => ((Delegate)wmi.GetType().GetField(name, Any).GetValue(wmi)).DynamicInvoke(wmi, port);
                 try
@@ -219,7 +184,7 @@ namespace LorvaTix.Tests
                     TestHost.WaitFor(() => GlobalSettings.DeviceConnection.IsConnected);
                     Assert.Equal("/dev/ttyS0", GlobalSettings.DeviceConnection.ConnectedId);
                 }
-                finally { Connect(); }
+                finally { TestHost.Connect(); }
             });
         }
 
@@ -228,7 +193,7 @@ namespace LorvaTix.Tests
         {
             TestHost.Ui(() =>
             {
-                Connect();
+                TestHost.Connect();
                 SetMode(EnumMeasureType.Single);
                 var form = TestHost.OpenMain();
                 try
@@ -269,7 +234,7 @@ namespace LorvaTix.Tests
         {
             TestHost.Ui(() =>
             {
-                Connect();
+                TestHost.Connect();
                 SetMode(EnumMeasureType.Single);
                 var form = TestHost.OpenMain();
                 try
@@ -284,7 +249,7 @@ namespace LorvaTix.Tests
                     TestHost.Answer = DialogResult.None;
                     DeviceConnectionHelper.ExecutionStatus = 1;
                     bool pressed = false;
-                    Drive<AverageMeasureForm>(dlg =>
+                    TestHost.Drive<AverageMeasureForm>(dlg =>
                     {
                         var results = TestHost.Field<List<GlossMeasureResult>>(dlg, "results");
                         if (results.Count == 1 && !pressed) { pressed = true; Press("40.0 80.0 90.0"); }
@@ -311,7 +276,7 @@ namespace LorvaTix.Tests
         {
             TestHost.Ui(() =>
             {
-                Connect();
+                TestHost.Connect();
                 var form = TestHost.OpenMain();
                 var info = GlobalSettings.DeviceCalibrationInfo;
                 try
@@ -323,7 +288,7 @@ namespace LorvaTix.Tests
                     foreach (var tool in new[] { "ToolZeroCalibration_ItemClick", "ToolWhiteCalibration_ItemClick" })
                     {
                         info.ZeroCalibrationTime = info.CalibrationTime = DateTime.Now.AddDays(-2);
-                        Drive<FormCalibration>(dlg => { seen.Add(describe(dlg)); TestHost.Call(dlg, "btnStart_Click", null, null); return true; },
+                        TestHost.Drive<FormCalibration>(dlg => { seen.Add(describe(dlg)); TestHost.Call(dlg, "btnStart_Click", null, null); return true; },
                             () => TestHost.Call(form, tool, null, null));
                         TestHost.WaitFor(() => tool.Contains("Zero") ? !info.IsNeedZeroCalibration() : !info.IsNeedCalibration());
                         Assert.True(tool.Contains("Zero") ? info.IsNeedCalibration() : info.IsNeedZeroCalibration());
@@ -333,8 +298,8 @@ namespace LorvaTix.Tests
                     // both due: the prompt on connect lists both and can be skipped
                     info.ZeroCalibrationTime = info.CalibrationTime = DateTime.Now.AddDays(-2);
                     seen.Clear();
-                    Drive<FormCalibration>(dlg => { seen.Add(describe(dlg)); TestHost.Call(dlg, "lab_skip_Click", null, null); return true; },
-                        () => { Disconnect(); Connect(); });
+                    TestHost.Drive<FormCalibration>(dlg => { seen.Add(describe(dlg)); TestHost.Call(dlg, "lab_skip_Click", null, null); return true; },
+                        () => { Disconnect(); TestHost.Connect(); });
                     Assert.Equal(new[] { "ZeroCalibration,Calibration+skip" }, seen);
                     Assert.False(info.IsNeedZeroCalibration() || info.IsNeedCalibration());
                 }
@@ -347,7 +312,7 @@ namespace LorvaTix.Tests
         {
             TestHost.Ui(() =>
             {
-                Connect();
+                TestHost.Connect();
                 var port = new TcpListener(IPAddress.Loopback, 0);
                 port.Start();
                 string url = "http://127.0.0.1:" + ((IPEndPoint)port.LocalEndpoint).Port + "/";
@@ -377,7 +342,7 @@ namespace LorvaTix.Tests
                     GlobalSettings.ApplySetting = apply;
                     File.Delete(file);
                     Disconnect();
-                    Connect();
+                    TestHost.Connect();
                     TestHost.WaitFor(() => GlobalSettings.DeviceFeatures.ToArray().Any(f => f.DeviceCode == 1001 && f.InstrumentSettingBuild == 7));
                     string kept = File.ReadAllText(file);
                     Assert.DoesNotContain("InstrumentSetting", kept);
@@ -385,7 +350,7 @@ namespace LorvaTix.Tests
                     // service stopped: connecting still works and the kept file stays
                     service.Stop();
                     Disconnect();
-                    Connect();
+                    TestHost.Connect();
                     Assert.Null(DeviceFeatureHelper.GetLatestFeature(1001));
                     Assert.Equal(kept, File.ReadAllText(file));
 

@@ -27,12 +27,16 @@ namespace LorvaTix.Tests
         /// <summary>Answer given to the next message boxes and dialogs (Yes/OK by default).</summary>
         public static DialogResult Answer = DialogResult.OK;
 
+        private static Type driveType;
+        private static Func<Form, bool> driveAct;
+
         private static readonly Control uiOwner;
 
         static TestHost()
         {
             string root = Path.Combine(Path.GetTempPath(), "lorvatix-tests-" + Process.GetCurrentProcess().Id);
             Directory.CreateDirectory(root);
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { Directory.Delete(root, true); } catch (IOException) { } };
             Readings = Path.Combine(root, "readings.txt");
             SetReadings("52.3 91.6 96.0", "51.8 90.9 95.2");
             Environment.SetEnvironmentVariable("LORVATIX_DATA", Path.Combine(root, "Data"));
@@ -85,7 +89,12 @@ namespace LorvaTix.Tests
         public static void Connect()
         {
             if (!DeviceConnectionHelper.IsConnected)
-                Assert.True(System.Threading.Tasks.Task.Run(() => DeviceConnectionHelper.OpenConnect("/dev/ttyS0")).Result);
+            {
+                // Open forms marshal the connect event to this thread, so it is pumped while the meter opens.
+                var open = DeviceConnectionHelper.OpenConnect("/dev/ttyS0");
+                WaitFor(() => open.IsCompleted);
+                Assert.True(open.Result);
+            }
             WaitFor(() => GlobalSettings.DeviceConnection.IsConnected);
             GlobalSettings.DeviceCalibrationInfo.ZeroCalibrationTime = DateTime.Now;
             GlobalSettings.DeviceCalibrationInfo.CalibrationTime = DateTime.Now;
@@ -98,6 +107,15 @@ namespace LorvaTix.Tests
             form.Show();
             Application.DoEvents();
             return form;
+        }
+
+        /// <summary>Runs an action that opens a modal dialog of type T and works that dialog until act returns true.</summary>
+        public static void Drive<T>(Func<T, bool> act, Action run) where T : Form
+        {
+            driveType = typeof(T);
+            driveAct = form => act((T)form);
+            try { run(); WaitFor(() => driveAct == null, 10000); }
+            finally { driveAct = null; }
         }
 
         /// <summary>Pumps messages until the condition holds; fails after the timeout.</summary>
@@ -129,7 +147,9 @@ namespace LorvaTix.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (!form.Modal) continue;
+                if (!form.Modal || form is LorvaTix.BaseClass.PopupForm.ProgressForm) continue;
+                var work = driveAct;
+                if (work != null && driveType.IsInstanceOfType(form)) { if (work(form)) driveAct = null; continue; }
                 var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer);
                 if (button != null) button.PerformClick();
                 else form.DialogResult = Answer;

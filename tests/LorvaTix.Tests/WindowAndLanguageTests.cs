@@ -143,26 +143,17 @@ namespace LorvaTix.Tests
         }
 
         /// <summary>Reads the texts of the About dialog while it is shown (before the dialog answerer closes it).</summary>
-        class AboutReader : IMessageFilter
-        {
-            public string Texts;
-            public bool PreFilterMessage(ref Message m)
-            {
-                var about = Application.OpenForms.OfType<AboutForm>().FirstOrDefault(f => f.Visible);
-                if (Texts == null && about != null)
-                    Texts = string.Join("\n", about.Controls.Cast<Control>().Select(c => c.Text));
-                return false;
-            }
-        }
-
         static string ShowAbout(FormMain form)
         {
-            var reader = new AboutReader();
-            Application.AddMessageFilter(reader);
-            try { TestHost.Call(form, "MenuHelperAbout_ItemClick", null, null); }
-            finally { Application.RemoveMessageFilter(reader); }
-            Assert.NotNull(reader.Texts);
-            return reader.Texts;
+            string texts = null;
+            TestHost.Drive<AboutForm>(about =>
+            {
+                texts = string.Join("\n", about.Controls.Cast<Control>().Select(c => c.Text));
+                about.Close();
+                return true;
+            }, () => TestHost.Call(form, "MenuHelperAbout_ItemClick", null, null));
+            Assert.IsType<string>(texts);
+            return texts;
         }
 
         [Fact]
