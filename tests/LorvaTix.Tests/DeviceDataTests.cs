@@ -29,19 +29,10 @@ namespace LorvaTix.Tests
     public class DeviceDataTests
     {
         #region helpers
-        /// <summary>
-        /// Runs a test with the meter connected. Answer None: the host clicks a message box's first button (OK/Yes;
-        /// Mono gives it no DialogResult) and leaves the progress dialog to close itself when its reads are done.
-        /// </summary>
+        /// <summary>Runs a test with the meter connected.</summary>
         private static void Ui(Action body)
         {
-            TestHost.Ui(() =>
-            {
-                DialogResult answer = TestHost.Answer;
-                TestHost.Answer = DialogResult.None;
-                try { TestHost.Connect(); body(); }
-                finally { TestHost.Answer = answer; }
-            });
+            TestHost.Ui(() => { TestHost.Connect(); body(); });
         }
 
         private static T Run<T>(Task<T> task)
@@ -315,8 +306,6 @@ namespace LorvaTix.Tests
                 TestHost.SetReadings("53.1 92.4 96.8");
                 Run(DeviceConnectionHelper.GlossSendMeasureAsync());
                 var main = TestHost.OpenMain();
-                // The main window makes the library from the table classes in Application.StartupPath, the test runner's folder here.
-                DbSetting.Db.CodeFirst.SetStringDefaultLength(200).InitTables(typeof(TGlossData));
                 var form = new FormDeviceData();
                 form.Show();
                 TestHost.WaitFor(() => TestHost.Field<List<ViewMeasureData>>(form, "MeasureDataList").Count == 3);

@@ -150,7 +150,9 @@ namespace LorvaTix.Tests
                 if (!form.Modal || form is LorvaTix.BaseClass.PopupForm.ProgressForm) continue;
                 var work = driveAct;
                 if (work != null && driveType.IsInstanceOfType(form)) { if (work(form)) driveAct = null; continue; }
-                var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer);
+                // Mono's message box buttons carry no DialogResult: they are known by their text.
+                var texts = Answer == DialogResult.OK || Answer == DialogResult.Yes ? new[] { "OK", "Yes" } : new[] { Answer.ToString() };
+                var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer || texts.Contains(b.Text.Replace("&", "")));
                 if (button != null) button.PerformClick();
                 else form.DialogResult = Answer;
             }
