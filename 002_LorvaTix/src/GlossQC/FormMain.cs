@@ -157,9 +157,9 @@ namespace LorvaTix.GlossQC
         {
             get
             {
-                // Returns an empty list, never null, when no sample row past the first is focused
+                // Returns an empty list, never null, when no row of the sample grid is focused
                 // or no standard is focused. Callers can iterate without a null check.
-                if (gridViewSample.FocusedRowHandle < 1 || currentStandard == null)
+                if (gridViewSample.FocusedRowHandle < 0 || currentStandard == null)
                 {
                     return new List<ViewMeasureData>();
                 }

@@ -69,6 +69,8 @@ namespace DevExpress.XtraEditors
             if (EditValueChanging != null) EditValueChanging(this, e);
             if (e.Cancel) { UpdateDisplayNow(); return false; }
             editValue = e.NewValue;
+            // The display (Text) shows the new value before EditValueChanged is raised.
+            UpdateDisplayNow();
             OnEditValueChanged();
             return true;
         }
@@ -215,6 +217,8 @@ namespace DevExpress.XtraEditors
             this.spin = spin;
             spin.Minimum = decimal.MinValue; spin.Maximum = decimal.MaxValue;
             spin.ValueChanged += (s, e) => { if (!Syncing) { FitDecimals(spin.Value); SetValueFromUser(spin.Value); } };
+            // Mono's NumericUpDown does not pass its text box's KeyUp on.
+            foreach (Control c in spin.Controls) if (c is TextBox) c.KeyUp += (s, e) => OnKeyUp(e);
             EditValue = 0m;
             OnPropertiesChanged();
         }
