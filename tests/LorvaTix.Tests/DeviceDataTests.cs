@@ -41,20 +41,6 @@ namespace LorvaTix.Tests
             return task.Result;
         }
 
-        /// <summary>Does the work on the next dialog of type T as soon as it shows.</summary>
-        private static void OnDialog<T>(Action<T> work) where T : Form
-        {
-            var timer = new Timer { Interval = 10 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (dialog == null) return;
-                timer.Dispose();
-                work(dialog);
-            };
-            timer.Start();
-        }
-
         private static List<GlossMeasureResult> MeterSelfData()
         {
             int count = Run(DeviceConnectionHelper.GlossReadSelfDataCountAsync()).Result;
@@ -96,12 +82,13 @@ namespace LorvaTix.Tests
         /// <summary>Adds an entry through the form's add dialog (angle by its place in the list: 0 = 20°, 1 = 60°).</summary>
         private static void Add(FormSelCalibration form, int angle, string standard, string measure)
         {
-            OnDialog<FormAddSelfCalibration>(d =>
+            TestHost.On<FormAddSelfCalibration>(d =>
             {
                 TestHost.Field<ComboBoxEdit>(d, "cboAngle").SelectedIndex = angle;
                 TestHost.Field<TextEdit>(d, "txtStandard").Text = standard;
                 TestHost.Field<TextEdit>(d, "txtMeasure").Text = measure;
                 TestHost.Call(d, "btnOK_Click", null, null);
+                return true;
             });
             TestHost.Call(form, "btnAdd_Click", null, null);
         }

@@ -14,7 +14,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -237,8 +236,6 @@ namespace LorvaTix.Tests
 
         #region Helpers
         const string Std = "ToolMeasureStandard_ItemClick", Smp = "ToolMeasureSample_ItemClick";
-        static readonly Dictionary<Type, Action<Form>> steps = new Dictionary<Type, Action<Form>>();
-
         static void PageSize(int size)
         {
             var apply = GlobalSettings.ApplySetting;
@@ -287,66 +284,28 @@ namespace LorvaTix.Tests
             return Data(form).Last();
         }
 
-        /// <summary>How the dialog of type T is answered: step runs each time it is the top dialog.</summary>
-        static void On<T>(Action<T> step) where T : Form { steps[typeof(T)] = f => step((T)f); }
+        /// <summary>How the dialog of type T is answered during the test: step runs each time it is the top dialog.</summary>
+        static void On<T>(Action<T> step) where T : Form { TestHost.On<T>(f => { step(f); return false; }); }
 
-        /// <summary>
-        /// Opens a main window with the meter connected and the given measure settings, and runs body inside the test
-        /// host's answering tick (it clicks a launcher dialog's OK button): Mono never re-enters a timer's Tick, so
-        /// meanwhile only this file's driver answers dialogs, with the steps set by On, or Yes.
-        /// </summary>
+        /// <summary>Opens a main window with the meter connected and the given measure settings, and runs body with it.</summary>
         static void Main(EnumMeasureType type, bool autoName, Action<FormMain> body)
         {
             TestHost.Ui(() =>
             {
-                Exception error = null;
-                bool posted = false;
-                int actions = 0;
-                var launcher = new Form { ShowInTaskbar = false };
-                var ok = new Button { DialogResult = DialogResult.OK };
-                var driver = new Timer { Interval = 30 };
-                driver.Tick += (s, e) =>
+                var setting = GlobalSettings.QCMeasureSetting;
+                FormMain form = null;
+                try
                 {
-                    var top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f != launcher);
-                    if (top == null || posted) return;
-                    posted = true;
-                    // Posted, so that a message box a step opens is answered by later ticks.
-                    top.BeginInvoke(new Action(() =>
-                    {
-                        posted = false;
-                        Action<Form> step;
-                        if (!top.Visible) return;
-                        if (++actions > 200) top.DialogResult = DialogResult.Cancel;
-                        else if (steps.TryGetValue(top.GetType(), out step)) step(top);
-                        else top.DialogResult = DialogResult.Yes;
-                    }));
-                };
-                ok.Click += (s, e) =>
+                    TestHost.Connect();
+                    GlobalSettings.QCMeasureSetting = new XGlossQC_MeasureSetting { MeasureType = type, AutoName = autoName, TargetNameFormat = "Standard_{index}", SampleNameFormat = "Sample_{index}" };
+                    form = TestHost.OpenMain();
+                    body(form);
+                }
+                finally
                 {
-                    var setting = GlobalSettings.QCMeasureSetting;
-                    FormMain form = null;
-                    driver.Start();
-                    try
-                    {
-                        TestHost.Connect();
-                        GlobalSettings.QCMeasureSetting = new XGlossQC_MeasureSetting { MeasureType = type, AutoName = autoName, TargetNameFormat = "Standard_{index}", SampleNameFormat = "Sample_{index}" };
-                        form = TestHost.OpenMain();
-                        body(form);
-                    }
-                    catch (Exception x) { error = x; }
-                    finally
-                    {
-                        driver.Stop();
-                        steps.Clear();
-                        GlobalSettings.QCMeasureSetting = setting;
-                        TestHost.Answer = DialogResult.OK;
-                        if (form != null) form.Dispose();
-                    }
-                };
-                launcher.Controls.Add(ok);
-                launcher.ShowDialog();
-                launcher.Dispose();
-                if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+                    GlobalSettings.QCMeasureSetting = setting;
+                    if (form != null) form.Dispose();
+                }
             });
         }
         #endregion

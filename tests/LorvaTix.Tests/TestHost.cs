@@ -27,8 +27,8 @@ namespace LorvaTix.Tests
         /// <summary>Answer given to the next message boxes and dialogs (Yes/OK by default).</summary>
         public static DialogResult Answer = DialogResult.OK;
 
-        private static Type driveType;
-        private static Func<Form, bool> driveAct;
+        private static readonly System.Collections.Generic.Dictionary<Type, Func<Form, bool>> steps = new System.Collections.Generic.Dictionary<Type, Func<Form, bool>>();
+        private static bool posted;
 
         private static readonly Control uiOwner;
 
@@ -55,7 +55,7 @@ namespace LorvaTix.Tests
             {
                 owner = new Control();
                 owner.CreateControl();
-                var timer = new Timer { Interval = 200 };
+                var timer = new Timer { Interval = 50 };
                 timer.Tick += (s, e) => AnswerDialogs();
                 timer.Start();
                 ready.Set();
@@ -75,6 +75,7 @@ namespace LorvaTix.Tests
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
+                finally { steps.Clear(); Answer = DialogResult.OK; }
             }));
             if (error != null) throw new TargetInvocationException(error.Message + Environment.NewLine + error.StackTrace, error);
         }
@@ -109,13 +110,18 @@ namespace LorvaTix.Tests
             return form;
         }
 
+        /// <summary>Works each dialog of type T (whenever it is the top dialog) with step, instead of answering it, until step returns true.</summary>
+        public static void On<T>(Func<T, bool> step) where T : Form
+        {
+            steps[typeof(T)] = form => step((T)form);
+        }
+
         /// <summary>Runs an action that opens a modal dialog of type T and works that dialog until act returns true.</summary>
         public static void Drive<T>(Func<T, bool> act, Action run) where T : Form
         {
-            driveType = typeof(T);
-            driveAct = form => act((T)form);
-            try { run(); WaitFor(() => driveAct == null, 10000); }
-            finally { driveAct = null; }
+            On(act);
+            try { run(); WaitFor(() => !steps.ContainsKey(typeof(T)), 10000); }
+            finally { steps.Remove(typeof(T)); }
         }
 
         /// <summary>Pumps messages until the condition holds; fails after the timeout.</summary>
@@ -142,20 +148,29 @@ namespace LorvaTix.Tests
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
         }
 
-        /// <summary>Closes each modal message box or dialog that opens over another window with Answer.</summary>
+        /// <summary>Works or answers (with Answer) the top modal message box or dialog; progress dialogs finish by themselves.</summary>
         private static void AnswerDialogs()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+            var form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !(f is LorvaTix.BaseClass.PopupForm.ProgressForm));
+            if (form == null || posted) return;
+            posted = true;
+            // Posted, so that a dialog or message box that the answer opens is answered by later ticks.
+            form.BeginInvoke(new Action(() =>
             {
-                if (!form.Modal || form is LorvaTix.BaseClass.PopupForm.ProgressForm) continue;
-                var work = driveAct;
-                if (work != null && driveType.IsInstanceOfType(form)) { if (work(form)) driveAct = null; continue; }
+                posted = false;
+                if (!form.Visible) return;
+                Func<Form, bool> step;
+                if (steps.TryGetValue(form.GetType(), out step))
+                {
+                    if (step(form)) steps.Remove(form.GetType());
+                    return;
+                }
                 // Mono's message box buttons carry no DialogResult: they are known by their text.
                 var texts = Answer == DialogResult.OK || Answer == DialogResult.Yes ? new[] { "OK", "Yes" } : new[] { Answer.ToString() };
                 var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer || texts.Contains(b.Text.Replace("&", "")));
                 if (button != null) button.PerformClick();
                 else form.DialogResult = Answer;
-            }
+            }));
         }
     }
 }
