@@ -215,6 +215,8 @@ namespace DevExpress.XtraEditors
             this.spin = spin;
             spin.Minimum = decimal.MinValue; spin.Maximum = decimal.MaxValue;
             spin.ValueChanged += (s, e) => { if (!Syncing) { FitDecimals(spin.Value); SetValueFromUser(spin.Value); } };
+            // Mono's NumericUpDown passes on KeyDown/KeyPress of its text box but not KeyUp.
+            foreach (Control c in spin.Controls) if (c is TextBox) c.KeyUp += (s, e) => OnKeyUp(e);
             EditValue = 0m;
             OnPropertiesChanged();
         }
