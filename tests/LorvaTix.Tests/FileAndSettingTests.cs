@@ -50,7 +50,7 @@ namespace LorvaTix.Tests
                 Assert.Empty(Rows(form));
                 Assert.Equal("", TestHost.Field<string>(form, "FilePath"));
 
-                Modal(() => TestHost.Call(form, "ImportDataHpg", hpg), f => f is ProgressForm && ((ProgressForm)f).Result != null);
+                TestHost.Call(form, "ImportDataHpg", hpg);
                 Assert.Equal(new[] { "FStd", "FS1", "FS2" }, Rows(form).Select(i => i.Name));
                 // S1 is 0.5 off: FAIL under the ±0.3 kept in the file (the default ±1 would pass).
                 Assert.Equal("FAIL", Rows(form)[1].PGloss_20);
@@ -128,7 +128,7 @@ namespace LorvaTix.Tests
                     FormMain form = MainWithData("R", 1f);
                     var rows = (List<ViewMeasureData>)TestHost.Field<GridView>(form, "gridViewSample").DataSource;
                     int pages = 0;
-                    Modal(() => TestHost.Call(form, "ToolPrint_ItemClick", null, null), f =>
+                    Modal<Form>(() => TestHost.Call(form, "ToolPrint_ItemClick", null, null), f =>
                     {
                         pages = f.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<PictureBox>().Count();
                         f.DialogResult = DialogResult.OK;
@@ -168,10 +168,8 @@ namespace LorvaTix.Tests
                 try
                 {
                     Assert.Equal("PASS", Rows(form)[1].PGloss_60);
-                    Modal(() => TestHost.Call(form, "ShowSetUp", 2), f =>
+                    Modal<FormSetting>(() => TestHost.Call(form, "ShowSetUp", 2), setting =>
                     {
-                        var setting = f as FormSetting;
-                        if (setting == null) return false;
                         TestHost.Field<CheckEdit>(setting, "chk_Device_Gloss20").Checked = false;
                         TestHost.Field<RadioButton>(setting, "rdoREF").Checked = true;
                         TestHost.Field<RadioButton>(setting, "rdoAverage").Checked = true;
@@ -238,7 +236,6 @@ namespace LorvaTix.Tests
             {
                 string p = "L" + Guid.NewGuid().ToString("N").Substring(0, 6);
                 FormMain form = MainWithData(p, 1f);
-                LibraryTable();
                 TestHost.Call(form, "barButtonItemStandardSaveToLocal_ItemClick", null, null);
                 GridView samples = TestHost.Field<GridView>(form, "gridViewSample");
                 samples.ClearSelection();
@@ -291,12 +288,6 @@ namespace LorvaTix.Tests
             return form;
         }
 
-        /// <summary>
-        /// The library table as the program creates it at start: DbSetting looks for LorvaTix.Models.dll in
-        /// Application.StartupPath, which under the test runner is the runner's folder.
-        /// </summary>
-        private static void LibraryTable() { DbSetting.Db.CodeFirst.SetStringDefaultLength(200).InitTables(typeof(TGlossData)); }
-
         /// <summary>Main window, meter connected and calibrated (no calibration prompt).</summary>
         private static FormMain OpenMain() { TestHost.Connect(); return TestHost.OpenMain(); }
 
@@ -314,10 +305,8 @@ namespace LorvaTix.Tests
         /// <summary>Opens the local library from the tool bar, filters it by name and hands it to the body.</summary>
         private static void Library(FormMain form, string filter, Action<LocalLibraryForm, GridView> body)
         {
-            Modal(() => TestHost.Call(form, "ToolLocal_ItemClick", null, null), f =>
+            Modal<LocalLibraryForm>(() => TestHost.Call(form, "ToolLocal_ItemClick", null, null), lib =>
             {
-                var lib = f as LocalLibraryForm;
-                if (lib == null) return false;
                 TestHost.Field<TextEdit>(lib, "txtName").Text = filter;
                 TestHost.Call(lib, "btnSearch_Click", null, null);
                 GridView grid = TestHost.Field<GridView>(lib, "gridView");
@@ -335,37 +324,8 @@ namespace LorvaTix.Tests
             finally { TestHost.Answer = old; }
         }
 
-        /// <summary>
-        /// Runs a call that opens modal windows, each handed once to handle (true: done) while the test host
-        /// answers None (leaves them open; it may undo a closing, so done ones are closed again).
-        /// </summary>
-        private static void Modal(Action call, Func<Form, bool> handle)
-        {
-            DialogResult old = TestHost.Answer;
-            var done = new List<Form>();
-            bool busy = false;
-            Exception error = null;
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (busy) return;
-                busy = true;
-                foreach (Form f in done.Where(f => !f.IsDisposed && f.Modal && f.DialogResult == DialogResult.None).ToList())
-                    f.DialogResult = DialogResult.OK;
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !done.Contains(f)).ToList())
-                {
-                    done.Add(f);
-                    try { if (!handle(f)) done.Remove(f); }
-                    catch (Exception ex) { error = ex; f.DialogResult = DialogResult.Cancel; }
-                }
-                busy = false;
-            };
-            TestHost.Answer = DialogResult.None;
-            timer.Start();
-            try { call(); }
-            finally { timer.Dispose(); TestHost.Answer = old; }
-            if (error != null) throw new InvalidOperationException(error.Message, error);
-        }
+        /// <summary>Runs a call that opens a modal window of type T and hands that window to handle until it returns true.</summary>
+        private static void Modal<T>(Action call, Func<T, bool> handle) where T : Form { TestHost.Drive(handle, call); }
 
         private static void RestoreSettings()
         {
