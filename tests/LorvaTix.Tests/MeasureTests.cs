@@ -159,6 +159,35 @@ namespace LorvaTix.Tests
         }
 
         [Fact]
+        public void UnitREF_ValuesEnteredAndShownInREF_AreKeptInGU()
+        {
+            var device = GlobalSettings.QCDeviceSetting;
+            Main(EnumMeasureType.Single, true, form =>
+            {
+                var setting = XGlossQC_DeviceSetting.CreateDefault();
+                setting.Unit = EnumUnit.REF;
+                GlobalSettings.QCDeviceSetting = setting;
+                On<FormAddStandard>(f =>
+                {
+                    Set(f, "txtName", "Ref");
+                    Set(f, "spGloss20", "4.91");
+                    Set(f, "spGloss60", "10.01");
+                    Set(f, "spGloss85", "61.91");
+                    TestHost.Call(f, "btnOK_Click", null, null);
+                });
+                TestHost.Call(form, "MenuSetupEnterTarget_ItemClick", null, null);
+                var standard = Data(form).Last();
+                // 100 GU is the black glass's reflectance at each angle: 4.91 %, 10.01 %, 61.91 %.
+                Assert.Equal(new[] { 100f, 100f, 100f }, new[] { standard.Gloss_20, standard.Gloss_60, standard.Gloss_85 }.Select(g => (float)Math.Round(g)));
+                Assert.Equal(new[] { "4.91", "10.01", "61.91" }, new[] { standard.Gloss_20_Text, standard.Gloss_60_Text, standard.Gloss_85_Text });
+                var sample = Measure(form, Smp, "50 90 80");
+                Assert.Equal(new[] { "2.45", "9.01", "49.53" }, new[] { sample.Gloss_20_Text, sample.Gloss_60_Text, sample.Gloss_85_Text });
+                Assert.Equal("-1.00", sample.DGloss_60_Text);
+            });
+            GlobalSettings.QCDeviceSetting = device;
+        }
+
+        [Fact]
         public void RenameDeleteAndSetSampleAsStandard()
         {
             Main(EnumMeasureType.Single, true, form =>
