@@ -296,6 +296,8 @@ namespace LorvaTix.Tests
                 var form = new FormDeviceData();
                 form.Show();
                 TestHost.WaitFor(() => TestHost.Field<List<ViewMeasureData>>(form, "MeasureDataList").Count == 3);
+                // Standards and the samples under each are numbered from 1.
+                Assert.Equal(new[] { 1, 1, 2 }, TestHost.Field<List<ViewMeasureData>>(form, "MeasureDataList").Select(d => d.Index));
 
                 // The tree holds the standard with its two samples; the grid shows the standard first, then the samples
                 // with their differences to it.

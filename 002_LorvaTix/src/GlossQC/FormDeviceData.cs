@@ -127,7 +127,7 @@ namespace LorvaTix.GlossQC
                     return glossResult.Message;
                 }
 
-                var standard = dataHandler.ConvertToViewMeasureData(glossResult.Result, Models.Enums.EnumMeasureDataType.Standard, i + 1, glossResult.Result.Name);
+                var standard = dataHandler.ConvertToViewMeasureData(glossResult.Result, Models.Enums.EnumMeasureDataType.Standard, i, glossResult.Result.Name);
                 measureDatas.Add(standard);
                 BaseClass.PopupForm.ProgressForm.UpdateProgress.Invoke(measureDatas.Count, MultiLanguage.ToMultiLanguage("正在读取数据") + "...");
                 if (sampleNumbers[i] <= 0)
@@ -143,7 +143,7 @@ namespace LorvaTix.GlossQC
 
                     // Each sample is converted with its standard passed in, which ties it to that
                     // standard's group.
-                    var measureData = dataHandler.ConvertToViewMeasureData(sampleResult.Result, Models.Enums.EnumMeasureDataType.Sample, j + 1, sampleResult.Result.Name, standard: standard);
+                    var measureData = dataHandler.ConvertToViewMeasureData(sampleResult.Result, Models.Enums.EnumMeasureDataType.Sample, j, sampleResult.Result.Name, standard: standard);
                     measureDatas.Add(measureData);
                     BaseClass.PopupForm.ProgressForm.UpdateProgress.Invoke(measureDatas.Count, MultiLanguage.ToMultiLanguage("正在读取数据") + "...");
                 }
