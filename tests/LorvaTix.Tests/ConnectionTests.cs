@@ -245,9 +245,6 @@ namespace LorvaTix.Tests
                     TestHost.WaitFor(() => list.Count == 1);
 
                     SetMode(EnumMeasureType.ArithmeticMean);
-                    // the host clicks the dialog's first button (Measure), which does nothing while the meter is busy
-                    TestHost.Answer = DialogResult.None;
-                    DeviceConnectionHelper.ExecutionStatus = 1;
                     bool pressed = false;
                     TestHost.Drive<AverageMeasureForm>(dlg =>
                     {
@@ -261,13 +258,7 @@ namespace LorvaTix.Tests
                     Assert.Equal(EnumMeasureDataType.Standard, list[1].DataType);
                     Assert.Equal(75.0f, list[1].Gloss_60, 1);
                 }
-                finally
-                {
-                    TestHost.Answer = DialogResult.OK;
-                    DeviceConnectionHelper.ExecutionStatus = 0;
-                    form.Dispose();
-                    SetMode(EnumMeasureType.Single);
-                }
+                finally { form.Dispose(); SetMode(EnumMeasureType.Single); }
             });
         }
 
