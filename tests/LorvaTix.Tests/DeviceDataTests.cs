@@ -150,6 +150,14 @@ namespace LorvaTix.Tests
                 CallAndReadBack(form, "btnDeleteSingle_Click");
                 Assert.Equal(50f, MeterSelfData().Single().Gloss_20);
 
+                // Deleting the part record beside a full one rewrites nothing: the full record's three rows are read back.
+                Run(DeviceConnectionHelper.GlossSendSelfDataAsync(Record(10, 11, 20, 21, 30, 31)));
+                CallAndReadBack(form, "btnRead_Click");
+                view.SelectRow(Enumerable.Range(0, view.RowCount).First(h => ((SelfCalibrationData)view.GetRow(h)).StandardValue == 50));
+                CallAndReadBack(form, "btnDeleteSingle_Click");
+                Assert.Equal(new[] { 10f, 20f, 30f }, Rows(form).Select(r => r.StandardValue));
+                Assert.Equal(10f, MeterSelfData().Single().Gloss_20);
+
                 TestHost.Call(form, "btnDeleteAll_Click", null, null);
                 TestHost.WaitFor(() => Rows(form).Count == 0);
                 Assert.Empty(MeterSelfData());

@@ -430,7 +430,7 @@ namespace LorvaTix.GlossQC
 				}
 				else
 				{
-					FormShowHelper.CloseLoadingForm();
+					FormShowHelper.CloseLoadingForm(); await ReadData();
 				}
 				if (addData.Count > 0)
 				{
