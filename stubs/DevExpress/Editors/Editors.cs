@@ -398,6 +398,8 @@ namespace DevExpress.XtraEditors
     public class CheckEdit : BaseEdit
     {
         readonly CheckBox box;
+        /// <summary>勾选框及其与标题的间距（自动宽度 = 此宽度 + 标题文字宽度）</summary>
+        const int CheckGlyphWidth = 16;
         /// <summary>勾选改变</summary>
         public event EventHandler CheckedChanged;
         public CheckEdit() : this(new CheckBox { AutoCheck = false }) { }
@@ -422,7 +424,7 @@ namespace DevExpress.XtraEditors
             base.OnPropertiesChanged();
             if (box == null) return;
             box.Text = Properties.Caption;
-            if (Properties.AutoWidth) Width = box.GetPreferredSize(Size.Empty).Width + 4;
+            if (Properties.AutoWidth) Width = CheckGlyphWidth + TextRenderer.MeasureText(Properties.Caption, box.Font).Width;
         }
         protected override void UpdateDisplay() { if (box != null) box.Checked = Checked; }
     }
