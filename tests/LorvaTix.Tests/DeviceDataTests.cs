@@ -158,6 +158,17 @@ namespace LorvaTix.Tests
                 Assert.Equal(new[] { 10f, 20f, 30f }, Rows(form).Select(r => r.StandardValue));
                 Assert.Equal(10f, MeterSelfData().Single().Gloss_20);
 
+                // Declining the warning keeps the full record listed; a delete the meter refuses closes the busy window.
+                Add(form, 0, "5", "70");
+                TestHost.Answer = DialogResult.No;
+                TestHost.Call(form, "btnDownload_Click", null, null);
+                TestHost.Answer = DialogResult.OK;
+                Assert.Equal(4, Rows(form).Count);
+                DeviceConnectionHelper.CloseConnect();
+                TestHost.Call(form, "btnDeleteAll_Click", null, null);
+                TestHost.WaitFor(() => !Application.OpenForms.OfType<LorvaTix.Popups.LoadingForm>().Any(f => f.Visible));
+                TestHost.Connect();
+
                 TestHost.Call(form, "btnDeleteAll_Click", null, null);
                 TestHost.WaitFor(() => Rows(form).Count == 0);
                 Assert.Empty(MeterSelfData());

@@ -55,6 +55,14 @@ namespace LorvaTix.Tests
                 // S1 is 0.5 off: FAIL under the ±0.3 kept in the file (the default ±1 would pass).
                 Assert.Equal("FAIL", Rows(form)[1].PGloss_20);
 
+                // New: Yes, then cancelling the save dialog keeps the data. Open: Cancel at the save prompt opens nothing.
+                TestHost.On("System.Windows.Forms.CommonDialog+DialogForm", f => FileDialog(f, null));
+                Answering(DialogResult.Yes, () => TestHost.Call(form, "FileNew"));
+                Assert.Equal(3, Rows(form).Count);
+                TestHost.On("System.Windows.Forms.CommonDialog+DialogForm", f => FileDialog(f, hpg));
+                Answering(DialogResult.Cancel, () => TestHost.Call(form, "ToolOpen_ItemClick", null, null));
+                Assert.Equal("", TestHost.Field<string>(form, "FilePath"));
+
                 SetFilePath(form, xlsx);
                 TestHost.Call(form, "FileSave", false, false);
                 using (var doc = SpreadsheetDocument.Open(xlsx, false))
@@ -84,7 +92,9 @@ namespace LorvaTix.Tests
                 string file = Path.Combine(TempDir(), "old.hpg");
                 File.WriteAllBytes(file, OlderHpg());
                 List<MeasureData> list;
-                Assert.Null(new GlossDataHandler().OpenHpgFile(file, out list));
+                // Read while the file is held open for reading elsewhere.
+                using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.Read))
+                    Assert.Null(new GlossDataHandler().OpenHpgFile(file, out list));
 
                 Assert.Equal(new[] { "STD-A", "S1", "S2", "S3", "S4", "S5", "S6", "S7", "STD-B" }, list.Select(i => i.Name));
                 MeasureData a = list[0], b = list[8];
@@ -242,7 +252,12 @@ namespace LorvaTix.Tests
                 samples.SelectRow(1);
                 samples.SelectRow(2);
                 TestHost.Call(form, "barButtonItemSaveSampleToLocal_ItemClick", null, null);
-                Assert.True(new GlossManager().Add(new List<MeasureData> { new MeasureData { Name = "Other", CreateTime = DateTime.Now } }));
+                // A row without its own tolerance after one with it is stored without one.
+                var manager = new GlossManager();
+                Assert.True(manager.Add(new List<MeasureData> { new MeasureData { Name = "Tolerated", CreateTime = DateTime.Now, ToleranceInfo = new ToleranceInfo() }, new MeasureData { Name = "Other", CreateTime = DateTime.Now } }));
+                int total = 0;
+                var other = manager.Db.Queryable<TGlossData>().Where(new List<SqlSugar.IConditionalModel> { new SqlSugar.ConditionalModel { FieldName = "Name", FieldValue = "Other", ConditionalType = SqlSugar.ConditionalType.Equal } }).ToPageList(1, 1, ref total);
+                Assert.Null(other.Single().ToleranceInfoJson);
                 Answering(DialogResult.No, () => TestHost.Call(form, "FileNew"));
 
                 Library(form, p, (lib, grid) =>
@@ -314,6 +329,16 @@ namespace LorvaTix.Tests
                 body(lib, grid);
                 return true;
             });
+        }
+
+        /// <summary>Works a file dialog: opens the file, or cancels when it is null.</summary>
+        private static bool FileDialog(Form dialog, string file)
+        {
+            Func<Control, IEnumerable<Control>> all = null;
+            all = c => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(all(k)));
+            if (file != null) all(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+            all(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == (file == null ? "Cancel" : "Open")).PerformClick();
+            return true;
         }
 
         private static void Answering(DialogResult answer, Action action)

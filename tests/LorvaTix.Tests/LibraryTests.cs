@@ -273,11 +273,17 @@ namespace LorvaTix.Tests
                 try
                 {
                     GlobalLanguage.Load(EnumLanguage.English);
-                    GlobalLanguage.LanguageLibrary.Forms.Add(new FormItem { Key = "LibTestControl", Value = "Example", Controls = { new Item { Key = "lblTitle", Value = "Title" }, new Item { Key = "btnMeasure", Value = "Measure" } } });
+                    GlobalLanguage.LanguageLibrary.Forms.Add(new FormItem { Key = "LibTestControl", Value = "Example", Controls = { new Item { Key = "lblTitle", Value = "Title" }, new Item { Key = "btnMeasure", Value = "Measure" }, new Item { Key = "mnuDelete", Value = "Delete" } } });
                     GlobalLanguage.LanguageLibrary.Forms.Add(new FormItem { Key = "LibChildControl", Controls = { new Item { Key = "lblTitle", Value = "Child title" } } });
                     var control = BuildControl(out title, out button, out childTitle, out other);
+                    // A grid whose context menu holds a separator beside its item.
+                    var grid = new DevExpress.XtraGrid.GridControl { ContextMenuStrip = new ContextMenuStrip() };
+                    grid.MainView = new DevExpress.XtraGrid.Views.Grid.GridView();
+                    var delete = new ToolStripMenuItem("删除") { Name = "mnuDelete" };
+                    grid.ContextMenuStrip.Items.AddRange(new ToolStripItem[] { new ToolStripSeparator(), delete });
+                    control.Controls.Add(grid);
                     ShowOnForm(control);
-                    Assert.Equal(new[] { "Example", "Title", "Measure", "Child title", "其他" }, new[] { control.Text, title.Text, button.Text, childTitle.Text, other.Text });
+                    Assert.Equal(new[] { "Example", "Title", "Measure", "Child title", "其他", "Delete" }, new[] { control.Text, title.Text, button.Text, childTitle.Text, other.Text, delete.Text });
 
                     GlobalLanguage.LanguageLibrary.Forms.Clear(); // a control with no entry keeps its texts
                     control = BuildControl(out title, out button, out childTitle, out other);

@@ -116,6 +116,12 @@ namespace LorvaTix.Tests
             steps[typeof(T)] = form => step((T)form);
         }
 
+        /// <summary>As On&lt;T&gt;, for a framework dialog whose type the tests cannot name (message box, file dialog).</summary>
+        public static void On(string typeName, Func<Form, bool> step)
+        {
+            steps[typeof(Form).Assembly.GetType(typeName)] = step;
+        }
+
         /// <summary>Runs an action that opens a modal dialog of type T and works that dialog until act returns true.</summary>
         public static void Drive<T>(Func<T, bool> act, Action run) where T : Form
         {
@@ -165,9 +171,9 @@ namespace LorvaTix.Tests
                     if (step(form)) steps.Remove(form.GetType());
                     return;
                 }
-                // Mono's message box buttons carry no DialogResult: they are known by their text.
+                // Mono's message box buttons are known by their text first (its No button carries Cancel).
                 var texts = Answer == DialogResult.OK || Answer == DialogResult.Yes ? new[] { "OK", "Yes" } : new[] { Answer.ToString() };
-                var button = form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer || texts.Contains(b.Text.Replace("&", "")));
+                var button = form.Controls.OfType<Button>().FirstOrDefault(b => texts.Contains(b.Text.Replace("&", ""))) ?? form.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer);
                 if (button != null) button.PerformClick();
                 else form.DialogResult = Answer;
             }));

@@ -92,9 +92,15 @@ namespace LorvaTix.Tests
                 {
                     var english = MenuItem(form, "MenuLanguage", i => (EnumLanguage)i.Tag == EnumLanguage.English);
                     Assert.False(english.Checked);
-                    TestHost.Answer = DialogResult.Cancel; // "switching restarts the program": Cancel
-                    try { english.Checked = true; }
-                    finally { TestHost.Answer = DialogResult.OK; }
+                    int prompts = 0; // "switching restarts the program": Cancel, asked once
+                    TestHost.On("System.Windows.Forms.MessageBox+MessageBoxForm", f =>
+                    {
+                        prompts++;
+                        f.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == "Cancel").PerformClick();
+                        return false;
+                    });
+                    english.Checked = true;
+                    Assert.Equal(1, prompts);
                     Assert.Equal(EnumLanguage.Chinese, GlobalSettings.ApplySetting.Language);
                     form.Dispose();
 

@@ -321,9 +321,9 @@ namespace LorvaTix.BaseClass
                                     }
                                 }
                             }
-                            // Columns of the default view, taken as a GridView, are translated by
-                            // column Name.
-                            foreach (DevExpress.XtraGrid.Columns.GridColumn column in (grid.DefaultView as DevExpress.XtraGrid.Views.Grid.GridView).Columns)
+                            // Columns of the default view are translated by column Name; a default
+                            // view that is not a GridView (a card or layout view) gives none.
+                            foreach (DevExpress.XtraGrid.Columns.GridColumn column in (grid.DefaultView as DevExpress.XtraGrid.Views.Grid.GridView)?.Columns ?? (IEnumerable<DevExpress.XtraGrid.Columns.GridColumn>)new DevExpress.XtraGrid.Columns.GridColumn[0])
                             {
                                 Item item = items.Find(i => i.Key == column.Name);
                                 if (item != null)

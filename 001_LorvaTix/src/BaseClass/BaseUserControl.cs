@@ -127,7 +127,7 @@ namespace LorvaTix.BaseClass
                     if (gc.ContextMenuStrip != null)
                     {
                         // 菜单定义时以英文作为类的KEY值，中文作为内容解释
-                        foreach (ToolStripMenuItem tsmi in gc.ContextMenuStrip.Items)
+                        foreach (ToolStripItem tsmi in gc.ContextMenuStrip.Items)
                         {
                             // Context menu items are matched by their Name in the same Items list.
                             Item co = items.Find(i => i.Key == tsmi.Name);
@@ -138,9 +138,9 @@ namespace LorvaTix.BaseClass
                         }
                     }
 
-                    // Only the columns of the grid's DefaultView are handled; the Name lookup sets
-                    // the header Caption.
-                    foreach (GridColumn column in ((GridView)gc.DefaultView).Columns)
+                    // Only the columns of the grid's DefaultView are handled, when it is a GridView;
+                    // the Name lookup sets the header Caption.
+                    foreach (GridColumn column in (gc.DefaultView as GridView)?.Columns ?? (IEnumerable<GridColumn>)new GridColumn[0])
                     {
                         Item co = items.Find(i => i.Key == column.Name);
                         if (co != null)

@@ -19,6 +19,10 @@ namespace LorvaTix.BaseClass
     {
         private static readonly DeviceFactory factory = new DeviceFactory();
         private static readonly SerialPortWmiHelper wmiHelper = new SerialPortWmiHelper();
+        /// <summary>
+        /// Guards taking Device for a new connect, so a connect still opening is not overwritten.
+        /// </summary>
+        private static readonly object deviceLock = new object();
 
         public static int ExecutionStatus = 0;
 
@@ -71,11 +75,15 @@ namespace LorvaTix.BaseClass
             DeviceEventHandler.Click += OnButtonClick;  //监听按键回调
 
             // Tries each existing port in turn and keeps the first device that opens; when none
-            // opens, Device ends as null.
+            // opens, Device ends as null. It stops when another connect holds Device.
             var existingPorts = wmiHelper.GetExistingPorts();
             foreach (var port in existingPorts)
             {
-                Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
+                lock (deviceLock)
+                {
+                    if (Device != null) break;
+                    Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
+                }
                 if (await Device.Open(port))
                     break;
 
@@ -102,9 +110,13 @@ namespace LorvaTix.BaseClass
         /// <param name="port"></param>
         private static async void SerialPort_SerialPortAdded(object sender, string port)
         {
-            // Only one instrument is held at a time; a port plugged in while connected is ignored.
-            if (IsConnected) return;
-            Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
+            // Only one instrument is held at a time; a port plugged in while connected or
+            // connecting is ignored.
+            lock (deviceLock)
+            {
+                if (Device != null) return;
+                Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
+            }
             ExecutionStatus = 0;
             if (!await Device.Open(port))
                 Device = null;
@@ -130,9 +142,12 @@ namespace LorvaTix.BaseClass
         public static async Task<bool> OpenConnect(string port)
         {
             // Returns false without touching the current connection when a device is already
-            // connected.
-            if (IsConnected) return false;
-            Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
+            // connected or connecting.
+            lock (deviceLock)
+            {
+                if (Device != null) return false;
+                Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
+            }
             ExecutionStatus = 0;
 
             var ret = await Device.Open(port);

@@ -67,7 +67,11 @@ namespace LorvaTix.GlossQC
             }
             else
             {
+                // The earlier step's image is released, and the picture takes the title's place.
+                this.pictureBox.Image?.Dispose();
                 this.pictureBox.Image = Image.FromFile(correctedImagePath);
+                this.pictureBox.Visible = true;
+                this.labTitle.Visible = false;
             }
 
             this.Text = caliberateList[0].ToMultiLanguage<EnumCalibrationType>();

@@ -252,11 +252,11 @@ namespace LorvaTix.GlossQC
         /// </summary>
         private void RefreshProjectTree()
         {
-            // Runs before the UI update; treeProject then re-reads ProjectItems through
-            // RefreshDataSource.
-            dataHandler.RefreshTreeNode(ProjectItems, MeasureDataList, true);
+            // Runs on the UI thread before the update; treeProject then re-reads ProjectItems
+            // through RefreshDataSource.
             this.Invoke(new Action(() =>
             {
+                dataHandler.RefreshTreeNode(ProjectItems, MeasureDataList, true);
                 treeProject.RefreshDataSource();
 
                 // The "tree_2" node is the parent of standard nodes (see treeProject_RowClick), so

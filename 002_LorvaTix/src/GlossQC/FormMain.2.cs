@@ -36,13 +36,14 @@ namespace LorvaTix.GlossQC
             if (MeasureDataList.Count > 0)
             {
                 // Both branches ask the same question. A save with no current path goes through
-                // FileSave with SaveAs false and relies on dataHandler to choose a path.
+                // FileSave with SaveAs false and relies on dataHandler to choose a path; a save
+                // that is cancelled or fails keeps the data, as Cancel does.
                 if (!string.IsNullOrEmpty(FilePath))
                 {
                     DialogResult result = FormShowHelper.ShowMessage(MultiLanguage.ToMultiLanguage("是否保存当前数据"), MultiLanguage.ToMultiLanguage("提示"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
                     if (DialogResult.Yes == result)
                     {
-                        FileSave(false);
+                        if (!FileSave(false)) return;
                     }
                     else if (DialogResult.Cancel == result)
                     {
@@ -55,7 +56,7 @@ namespace LorvaTix.GlossQC
                     DialogResult result = FormShowHelper.ShowMessage(MultiLanguage.ToMultiLanguage("是否保存当前数据"), MultiLanguage.ToMultiLanguage("提示"), MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information);
                     if (DialogResult.Yes == result)
                     {
-                        FileSave(false);
+                        if (!FileSave(false)) return;
                     }
                     else if (DialogResult.Cancel == result)
                     {
@@ -79,7 +80,7 @@ namespace LorvaTix.GlossQC
         /// </summary>
         /// <param name="SaveAs"></param>
         /// <param name="IsShowTips"></param>
-        private void FileSave(bool SaveAs, bool IsShowTips = true)
+        private bool FileSave(bool SaveAs, bool IsShowTips = true)
         {
             // Only the columns currently in the sample grid that match a configured view column
             // are saved, in grid column order.
@@ -94,6 +95,7 @@ namespace LorvaTix.GlossQC
             // cancelled, so the previous path is kept.
             FilePath = res ?? FilePath;
             RefreshText(FilePath);
+            return res != null;
         }
 
         /// <summary>
@@ -101,12 +103,11 @@ namespace LorvaTix.GlossQC
         /// </summary>
         private void RefreshProjectTree()
         {
-            // The tree items are rebuilt on the calling thread. Only the control refresh is
-            // marshalled to the UI thread.
-            dataHandler.RefreshTreeNode(ProjectItems, MeasureDataList, true);
-
+            // The tree items, bound to the tree, are rebuilt on the UI thread with the control
+            // refresh.
             Invoke(new Action(() =>
               {
+                  dataHandler.RefreshTreeNode(ProjectItems, MeasureDataList, true);
                   treeProject.RefreshDataSource();
                   // After every rebuild, the node with key "tree_2" is expanded again if it
                   // exists.
@@ -654,10 +655,9 @@ namespace LorvaTix.GlossQC
         private void AddStandard(GlossMeasureResult result)
         {
             #region 命名
-            // This is the highest existing standard index, and 0 when there are none. Checking
-            // Count alone is not enough: if the list holds only samples, Max over an empty
-            // sequence throws.
-            int index = MeasureDataList.Count > 0 ? MeasureDataList.Where(i => i.DataType == EnumMeasureDataType.Standard).Max(i => i.Index) : 0;
+            // This is the highest existing standard index, and 0 when there are none, also when
+            // the list holds only samples.
+            int index = MeasureDataList.Exists(i => i.DataType == EnumMeasureDataType.Standard) ? MeasureDataList.Where(i => i.DataType == EnumMeasureDataType.Standard).Max(i => i.Index) : 0;
             string nameFormat = GlobalSettings.QCMeasureSetting.TargetNameFormat;
             string name = GetAutoMeasureName(out string remark, nameFormat, null, index);
             var measureData = dataHandler.ConvertToViewMeasureData(result, EnumMeasureDataType.Standard, index, name, remark);
@@ -721,11 +721,15 @@ namespace LorvaTix.GlossQC
             {
                 Filter = MultiLanguage.ToMultiLanguage("光泽度仪测试文件") + "(*.hpg)|*.hpg"
             };
-            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            bool isOpen = openFileDialog.ShowDialog() == DialogResult.OK;
+            openFileDialog.Dispose();
+            if (isOpen)
             {
-                // FileNew runs first so the user can save the current data before it is replaced.
-                // The chosen path is set afterwards, because FileNew clears FilePath.
+                // FileNew runs first so the user can save the current data before it is replaced;
+                // data still there means it was kept, and nothing is opened. The chosen path is
+                // set afterwards, because FileNew clears FilePath.
                 FileNew();
+                if (MeasureDataList.Count > 0) return;
                 var extension = Path.GetExtension(openFileDialog.FileName).ToLower();
                 // Any open handle on the chosen file is closed before it is read.
                 FileHelper.FileClose(openFileDialog.FileName);

@@ -95,6 +95,8 @@ namespace LorvaTix.GlossQC
             }
             catch (Exception)
             {
+                // The caller reports the failure instead of success.
+                throw;
             }
         }
 

@@ -300,9 +300,10 @@ namespace LorvaTix.GlossQC
             foreach (var item in items)
             {
                 // CheckedChanged fires both for the item being checked and for the one being
-                // unchecked. Either one can show the restart prompt.
+                // unchecked. Only the checked one shows the restart prompt.
                 item.CheckedChanged += (s, e) =>
                 {
+                    if (!item.Checked) return;
                     if (FormShowHelper.ShowMessage(MultiLanguage.ToMultiLanguage("切换语言将重启软件，确定切换吗？"), MultiLanguage.ToMultiLanguage("提示"), MessageBoxButtons.OKCancel, MessageBoxIcon.None) == DialogResult.OK)
                     {
                         // The new language is saved before the process restarts, so the new
@@ -455,7 +456,7 @@ namespace LorvaTix.GlossQC
             }
             int dataIndex = 0;
             // Indexes go on from the highest existing Index of the same data type. For example, if
-            // the largest sample Index is 4, new readings start at 4 and then count upward.
+            // the largest sample Index is 4, new readings start at 5 and then count upward.
             if (MeasureDataList.Exists(i => i.DataType == measureDataType))
             {
                 dataIndex = MeasureDataList.Count > 0 ? MeasureDataList.Where(i => i.DataType == measureDataType).Max(i => i.Index) : 0;

@@ -302,10 +302,10 @@ namespace LorvaTix.GlossQC
 			if (calibrationDatas.Exists(i => i.IsAdd))
 			{
 				List<int> delIndexs;
-				// The call also removes, from calibrationDatas itself, device entries whose record
-				// holds all three angles. delIndexs gets every device record that is left and will
-				// be rewritten.
-				List<GlossMeasureResult> measureResults = GetNewGlossMeasureResult(calibrationDatas, out delIndexs);
+				// The call gets a copy, so device entries whose record holds all three angles stay
+				// listed when the download stops. delIndexs gets every device record that is left
+				// and will be rewritten.
+				List<GlossMeasureResult> measureResults = GetNewGlossMeasureResult(calibrationDatas.ToList(), out delIndexs);
 				if (measureResults.Count > 0)
 				{
 					if (calibrationDatas.Exists(i => i.IsWarning) && DialogResult.Yes != FormShowHelper.ShowMessage(
@@ -327,6 +327,7 @@ namespace LorvaTix.GlossQC
 							ReturnResult res = await DeviceConnectionHelper.GlossSendDelSelfDataAsync(i);
 							if (!res.Success)
 							{
+								FormShowHelper.CloseLoadingForm();
 								FormShowHelper.ShowMessage(res.Message);
 								return;
 							}
@@ -337,6 +338,7 @@ namespace LorvaTix.GlossQC
 						ReturnResult res = await DeviceConnectionHelper.GlossSendSelfDataAsync(data);
 						if (!res.Success)
 						{
+							FormShowHelper.CloseLoadingForm();
 							FormShowHelper.ShowMessage(res.Message);
 							return;
 						}
@@ -393,7 +395,7 @@ namespace LorvaTix.GlossQC
 				}
 
 				List<int> tempindexs;
-				List<GlossMeasureResult> measureResults = GetNewGlossMeasureResult(calibrationDatas, out tempindexs);
+				List<GlossMeasureResult> measureResults = GetNewGlossMeasureResult(calibrationDatas.ToList(), out tempindexs);
 
 				FormShowHelper.ShowLoadingForm($"{"删除中".ToMultiLanguage()}...");
 
@@ -411,6 +413,7 @@ namespace LorvaTix.GlossQC
 					ReturnResult res = await DeviceConnectionHelper.GlossSendDelSelfDataAsync(i);
 					if (!res.Success)
 					{
+						FormShowHelper.CloseLoadingForm();
 						FormShowHelper.ShowMessage(res.Message);
 						return;
 					}
@@ -422,6 +425,7 @@ namespace LorvaTix.GlossQC
 						ReturnResult res = await DeviceConnectionHelper.GlossSendSelfDataAsync(data);
 						if (!res.Success)
 						{
+							FormShowHelper.CloseLoadingForm();
 							FormShowHelper.ShowMessage(res.Message);
 							return;
 						}
@@ -559,6 +563,7 @@ namespace LorvaTix.GlossQC
 					ReturnResult res = await DeviceConnectionHelper.GlossSendDelSelfDataAsync(index);
 					if (!res.Success)
 					{
+						FormShowHelper.CloseLoadingForm();
 						FormShowHelper.ShowMessage(res.Message);
 						return;
 					}

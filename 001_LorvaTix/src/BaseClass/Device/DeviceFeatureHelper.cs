@@ -146,24 +146,27 @@ namespace LorvaTix.BaseClass.Device
                         }
                         else
                         {
-                            // The build numbers on oldFeature are not raised when a setting is
-                            // taken over, so a later file is still compared with the first file's
-                            // builds.
+                            // A setting taken over brings its build along, so a later file is
+                            // compared with the highest build found so far.
                             if (oldFeature.InstrumentSettingBuild < feature.InstrumentSettingBuild)
                             {
                                 oldFeature.InstrumentSetting = feature.InstrumentSetting;
+                                oldFeature.InstrumentSettingBuild = feature.InstrumentSettingBuild;
                             }
                             if (oldFeature.QualityInspectionSettingBuild < feature.QualityInspectionSettingBuild)
                             {
                                 oldFeature.QualityInspectionSetting = feature.QualityInspectionSetting;
+                                oldFeature.QualityInspectionSettingBuild = feature.QualityInspectionSettingBuild;
                             }
                             if (oldFeature.AlgorithmSettingBuild < feature.AlgorithmSettingBuild)
                             {
                                 oldFeature.AlgorithmSetting = feature.AlgorithmSetting;
+                                oldFeature.AlgorithmSettingBuild = feature.AlgorithmSettingBuild;
                             }
                             if (oldFeature.CustomSettingBuild < feature.CustomSettingBuild)
                             {
                                 oldFeature.CustomSetting = feature.CustomSetting;
+                                oldFeature.CustomSettingBuild = feature.CustomSettingBuild;
                             }
                         }
                     }

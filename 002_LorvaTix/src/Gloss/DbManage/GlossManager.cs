@@ -33,11 +33,11 @@ namespace LorvaTix.Gloss.DbManage
 
             foreach (var item in glosses)
             {
-                // With no shared tolerance, toleranceJson is reassigned only when an item has one,
-                // so an item without a tolerance keeps the previous item's JSON.
-                if (toleranceInfo == null && item.ToleranceInfo != null)
+                // With no shared tolerance, each item is stored with its own tolerance, or null
+                // when it has none.
+                if (toleranceInfo == null)
                 {
-                    toleranceJson = JsonConvert.SerializeObject(item.ToleranceInfo);
+                    toleranceJson = item.ToleranceInfo == null ? null : JsonConvert.SerializeObject(item.ToleranceInfo);
                 }
                 tGlossDatas.Add(new TGlossData()
                 {

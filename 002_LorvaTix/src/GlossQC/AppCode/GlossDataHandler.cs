@@ -565,7 +565,7 @@ namespace LorvaTix.GlossQC.AppCode
                     // Legacy binary branch: the file must be a non-empty multiple of 256 bytes and
                     // begin with a 16-byte version text starting with "v8"; any other content, or
                     // an out-of-range read, returns the file error text through the catch.
-                    FileStream afile = new FileStream(fileName, FileMode.Open);
+                    FileStream afile = new FileStream(fileName, FileMode.Open, FileAccess.Read);
                     byte[] bytes = new byte[afile.Length];
                     afile.Read(bytes, 0, bytes.Length);
                     afile.Close();
