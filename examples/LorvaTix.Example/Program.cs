@@ -21,7 +21,7 @@ using System.Windows.Forms;
 namespace LorvaTix.Example
 {
     /// <summary>
-    /// 示例：GlossQC 本身不调用的 001 库接口（仪器指令、分页查询、下拉框辅助、用户控件翻译）
+    /// 示例：GlossQC 本身不调用的基础库接口（仪器指令、分页查询、下拉框辅助、用户控件翻译）
     /// </summary>
     static class Program
     {

@@ -125,7 +125,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region 7 self-calibration table
+        #region Self-calibration table
         [Fact]
         public void SelfCalibration_AddWarnDownloadDeleteOneAndAll_ChangeTheMeterTable()
         {
@@ -201,7 +201,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region 8 standard board values
+        #region Standard board values
         [Fact]
         public void StandardValue_SendsTheCheckedAnglesAndReadsThemBack()
         {
@@ -244,7 +244,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region 10 standards sent to the meter
+        #region Standards sent to the meter
         [Fact]
         public void NewStandardToMeter_IsStored_AndASecondOfTheSameNameIsRefused()
         {
@@ -297,7 +297,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region 11 data read from the meter
+        #region Data read from the meter
         [Fact]
         public void DeviceData_ReadsStandardsWithTheirSamples_SavesThemAndUsesThemAsStandards()
         {

@@ -29,12 +29,12 @@ using Xunit;
 
 namespace LorvaTix.Tests
 {
-    /// <summary>Jobs 12-15: file new/open/save/exit, print preview, settings, local library.</summary>
+    /// <summary>File new/open/save/exit, print preview, settings, local library.</summary>
     public class FileAndSettingTests
     {
         private const uint Time = 1700000000;
 
-        #region Job 12: files
+        #region Files
         [Fact]
         public void FileSaveNewOpenSaveAsAndExit_KeepTheData()
         {
@@ -125,7 +125,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region Job 13: print preview
+        #region Print preview
         [Fact]
         public void Print_PreviewsTheReportWithPrintSettingsColumnsAndCurveOnlyWhenAsked()
         {
@@ -168,7 +168,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region Job 14: settings
+        #region Settings
         [Fact]
         public void Settings_ApplyToTheMainWindowAndAreKeptAcrossAReload()
         {
@@ -238,7 +238,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region Job 15: local library
+        #region Local library
         [Fact]
         public void LocalLibrary_SavesFromTheMainWindowPagesFiltersAndSendsRows()
         {

@@ -20,7 +20,7 @@ using Xunit;
 
 namespace LorvaTix.Tests
 {
-    /// <summary>Jobs 22-24: the part-001 calls the program does not make itself (README "Example of the library calls").</summary>
+    /// <summary>The base library calls the program does not make itself (README "Example of the library calls").</summary>
     public class LibraryTests
     {
         struct Coefficient
@@ -34,7 +34,7 @@ namespace LorvaTix.Tests
             return task.Result;
         }
 
-        #region 22: DevExpressControlHelper
+        #region DevExpressControlHelper
         [Fact]
         public void ComboBoxEdit_BindAndSelectByValue()
         {
@@ -93,7 +93,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region 23: DeviceConnectionHelper
+        #region DeviceConnectionHelper
         [Fact]
         public void ReadDeviceInfo_GivesTheMeterIdentity()
         {
@@ -209,7 +209,7 @@ namespace LorvaTix.Tests
         }
         #endregion
 
-        #region 24: DbContext.CommonPage, BaseUserControl
+        #region DbContext.CommonPage, BaseUserControl
         [Fact]
         public void CommonPage_OverQuery_FiltersSortsAndPages()
         {

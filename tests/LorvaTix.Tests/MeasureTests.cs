@@ -19,7 +19,7 @@ using Xunit;
 
 namespace LorvaTix.Tests
 {
-    /// <summary>Jobs 3, 4, 9, 16, 17: measure standards and samples, enter a standard, edit the lists, tree and curve.</summary>
+    /// <summary>Measure standards and samples, enter a standard, edit the lists, tree and curve.</summary>
     public class MeasureTests
     {
         [Fact]

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace LorvaTix.Tests
 {
-    /// <summary>Jobs 18-20: the Windows menu and dock layout, the language switch, About.</summary>
+    /// <summary>The Windows menu and dock layout, the language switch, About.</summary>
     public class WindowAndLanguageTests
     {
         static BarCheckItem MenuItem(FormMain form, string menu, Func<BarCheckItem, bool> match)
