@@ -42,8 +42,7 @@ namespace LorvaTix.GlossQC
         {
             FileInfo fileInfo = new FileInfo(fileName);
             // An empty file is skipped silently, with no progress dialog and no message.
-            bool flag = fileInfo.Length == 0L;
-            if (!flag)
+            if (fileInfo.Length != 0L)
             {
                 // The reading work runs inside the progress form. It returns an empty string on
                 // success, and on failure either the handler's error text or the exception
@@ -68,9 +67,8 @@ namespace LorvaTix.GlossQC
                         return ex.Message;
                     }
                 }, 100, "读取文件中...".ToMultiLanguage());
-                FormShowHelper.ShowDialog(progressForm, FormBorderStyle.None, new Color?(Color.Transparent), null, null, false, false);
-                bool flag2 = !string.IsNullOrEmpty(progressForm.Result);
-                if (flag2)
+                FormShowHelper.ShowDialog(progressForm, FormBorderStyle.None, Color.Transparent, null, null, false, false);
+                if (!string.IsNullOrEmpty(progressForm.Result))
                 {
                     FormShowHelper.ShowMessage(progressForm.Result, null, null, MessageBoxIcon.None);
                     // The loading form is closed only on the error path, after the message has
@@ -114,13 +112,12 @@ namespace LorvaTix.GlossQC
 
         private void ToolPrint_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool flag = this.currentStandard != null;
-            if (flag)
+            if (this.currentStandard != null)
             {
                 // The report prints exactly the rows currently bound to the sample grid, which are
                 // the samples of the current standard. Nothing is printed when no standard is
                 // current.
-                List<LorvaTix.Models.Entitys.ViewMeasureData> Data = this.gridViewSample.DataSource as List<LorvaTix.Models.Entitys.ViewMeasureData>;
+                List<ViewMeasureData> Data = this.gridViewSample.DataSource as List<ViewMeasureData>;
                 // Chart index 0 means the curve chart. Any other index prints the report without
                 // the curve.
                 bool isCurve = this.cboChartType.SelectedIndex == 0;
@@ -139,8 +136,7 @@ namespace LorvaTix.GlossQC
         {
             // Calibration requires a live connection. Without one, a message is shown and no form
             // opens.
-            bool flag = !GlobalSettings.DeviceConnection.IsConnected;
-            if (flag)
+            if (!GlobalSettings.DeviceConnection.IsConnected)
             {
                 FormShowHelper.ShowMessage("仪器未连接".ToMultiLanguage(), null, null, MessageBoxIcon.None);
             }
@@ -159,8 +155,7 @@ namespace LorvaTix.GlossQC
 
         private void ToolWhiteCalibration_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool flag = !GlobalSettings.DeviceConnection.IsConnected;
-            if (flag)
+            if (!GlobalSettings.DeviceConnection.IsConnected)
             {
                 FormShowHelper.ShowMessage("仪器未连接".ToMultiLanguage(), null, null, MessageBoxIcon.None);
             }
@@ -233,8 +228,7 @@ namespace LorvaTix.GlossQC
 
         private void MenuOperationCalibration_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool flag = !GlobalSettings.DeviceConnection.IsConnected;
-            if (flag)
+            if (!GlobalSettings.DeviceConnection.IsConnected)
             {
                 FormShowHelper.ShowMessage("仪器未连接".ToMultiLanguage(), null, null, MessageBoxIcon.None);
             }
@@ -251,20 +245,19 @@ namespace LorvaTix.GlossQC
             {
                 // A new standard's name must be unique among standards only. Sample names, and
                 // standard names in any other sense, are not checked here.
-                bool value = this.MeasureDataList.Exists((LorvaTix.Models.Entitys.ViewMeasureData i) => i.DataType == EnumMeasureDataType.Standard && i.Name == name);
+                bool value = this.MeasureDataList.Exists(i => i.DataType == EnumMeasureDataType.Standard && i.Name == name);
                 Action<bool> validationResult = form.ValidationResult;
                 if (validationResult != null)
                 {
                     validationResult(value);
                 }
             };
-            bool flag2 = FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false) == DialogResult.OK;
-            if (flag2)
+            if (FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false) == DialogResult.OK)
             {
                 // The new standard is numbered one past the highest Index among existing
                 // standards, so with standards at 1, 2 and 5 it gets 6. Samples are left out of
                 // the maximum, so their Index values never push standard numbering up.
-                int maxIndex = (this.MeasureDataList.Count > 0) ? this.MeasureDataList.Where((LorvaTix.Models.Entitys.ViewMeasureData i) => i.DataType == EnumMeasureDataType.Standard).Max((LorvaTix.Models.Entitys.ViewMeasureData i) => i.Index) : 0;
+                int maxIndex = (this.MeasureDataList.Count > 0) ? this.MeasureDataList.Where(i => i.DataType == EnumMeasureDataType.Standard).Max(i => i.Index) : 0;
                 form.StandardData.Index = maxIndex + 1;
                 this.MeasureDataList.Add(form.StandardData);
                 this.RefreshProjectTree();
@@ -283,8 +276,7 @@ namespace LorvaTix.GlossQC
         {
             // A negative focused handle means the standards grid has no focused row, so there is
             // nothing to send.
-            bool flag = this.gridViewStandard.FocusedRowHandle < 0;
-            if (flag)
+            if (this.gridViewStandard.FocusedRowHandle < 0)
             {
                 FormShowHelper.ShowMessage("请先测量标样".ToMultiLanguage(), null, null, MessageBoxIcon.None);
             }
@@ -314,24 +306,21 @@ namespace LorvaTix.GlossQC
         private void barButtonItemStandardSaveToLocal_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Nothing happens when no row is selected. Null rows are skipped before saving.
-            bool flag = this.gridViewStandard == null || this.gridViewStandard.GetSelectedRows().Length == 0;
-            if (!flag)
+            if (this.gridViewStandard != null && this.gridViewStandard.GetSelectedRows().Length != 0)
             {
-                List<LorvaTix.Models.Entitys.ViewMeasureData> list = new List<LorvaTix.Models.Entitys.ViewMeasureData>();
+                List<ViewMeasureData> list = new List<ViewMeasureData>();
                 int[] rows = this.gridViewStandard.GetSelectedRows();
                 for (int i = 0; i < rows.Length; i++)
                 {
                     int row = rows[i];
-                    LorvaTix.Models.Entitys.ViewMeasureData item = (LorvaTix.Models.Entitys.ViewMeasureData)this.gridViewStandard.GetRow(row);
-                    bool flag2 = item != null;
-                    if (flag2)
+                    ViewMeasureData item = (ViewMeasureData)this.gridViewStandard.GetRow(row);
+                    if (item != null)
                     {
                         list.Add(item);
                     }
                 }
                 // The standards are saved with null tolerance.
-                bool flag3 = !new GlossManager().Add<LorvaTix.Models.Entitys.ViewMeasureData>(list, null);
-                if (flag3)
+                if (!new GlossManager().Add(list, null))
                 {
                     FormShowHelper.ShowMessage("保存失败".ToMultiLanguage(), null, null, MessageBoxIcon.None);
                 }
@@ -344,25 +333,22 @@ namespace LorvaTix.GlossQC
 
         private void barButtonItemSaveSampleToLocal_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool flag = this.gridViewSample == null || this.gridViewSample.GetSelectedRows().Length == 0;
-            if (!flag)
+            if (this.gridViewSample != null && this.gridViewSample.GetSelectedRows().Length != 0)
             {
-                List<LorvaTix.Models.Entitys.ViewMeasureData> list = new List<LorvaTix.Models.Entitys.ViewMeasureData>();
+                List<ViewMeasureData> list = new List<ViewMeasureData>();
                 int[] rows = this.gridViewSample.GetSelectedRows();
                 for (int i = 0; i < rows.Length; i++)
                 {
                     int row = rows[i];
-                    LorvaTix.Models.Entitys.ViewMeasureData item = (LorvaTix.Models.Entitys.ViewMeasureData)this.gridViewSample.GetRow(row);
-                    bool flag2 = list != null;
-                    if (flag2)
+                    ViewMeasureData item = (ViewMeasureData)this.gridViewSample.GetRow(row);
+                    if (list != null)
                     {
                         list.Add(item);
                     }
                 }
                 // Samples are stored with the current standard's tolerance. Standards are stored
                 // with null tolerance.
-                bool flag3 = !new GlossManager().Add<LorvaTix.Models.Entitys.ViewMeasureData>(list, this.currentStandard.ToleranceInfo);
-                if (flag3)
+                if (!new GlossManager().Add(list, this.currentStandard.ToleranceInfo))
                 {
                     FormShowHelper.ShowMessage("保存失败".ToMultiLanguage(), null, null, MessageBoxIcon.None);
                 }
@@ -377,15 +363,14 @@ namespace LorvaTix.GlossQC
         {
             // The standards are converted without a reference standard, since each one is itself
             // the reference.
-            bool flag = this.gridViewStandard != null && this.gridViewStandard.GetSelectedRows().Length != 0;
-            if (flag)
+            if (this.gridViewStandard != null && this.gridViewStandard.GetSelectedRows().Length != 0)
             {
                 List<StructGlossStandard> structGlosses = new List<StructGlossStandard>();
                 int[] rows = this.gridViewStandard.GetSelectedRows();
                 for (int i = 0; i < rows.Length; i++)
                 {
                     int row = rows[i];
-                    LorvaTix.Models.Entitys.ViewMeasureData item = (LorvaTix.Models.Entitys.ViewMeasureData)this.gridViewStandard.GetRow(row);
+                    ViewMeasureData item = (ViewMeasureData)this.gridViewStandard.GetRow(row);
                     structGlosses.Add(this.dataHandler.ConvertToStructStandard(item, null));
                 }
                 this.Send_DownloadDataCmd(structGlosses);
@@ -394,16 +379,15 @@ namespace LorvaTix.GlossQC
 
         private void barButtonItemDownloadToDevice_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool flag = this.gridViewSample != null && this.gridViewSample.GetSelectedRows().Length != 0;
-            if (flag)
+            if (this.gridViewSample != null && this.gridViewSample.GetSelectedRows().Length != 0)
             {
                 List<StructGlossStandard> structGlosses = new List<StructGlossStandard>();
-                LorvaTix.Models.Entitys.ViewMeasureData Standard = this.currentStandard;
+                ViewMeasureData Standard = this.currentStandard;
                 int[] rows = this.gridViewSample.GetSelectedRows();
                 for (int i = 0; i < rows.Length; i++)
                 {
                     int row = rows[i];
-                    LorvaTix.Models.Entitys.ViewMeasureData item = (LorvaTix.Models.Entitys.ViewMeasureData)this.gridViewSample.GetRow(row);
+                    ViewMeasureData item = (ViewMeasureData)this.gridViewSample.GetRow(row);
                     // Each sample is converted against the current standard, so the instrument
                     // receives it with that standard's context. The standard download passes null
                     // instead.
@@ -437,29 +421,27 @@ namespace LorvaTix.GlossQC
         private void barButtonItemStandardRenameRemark_ItemClick(object sender, ItemClickEventArgs e)
         {
             // A handle of -1 or below means no row is focused.
-            bool flag = this.gridViewStandard.FocusedRowHandle <= -1;
-            if (!flag)
+            if (this.gridViewStandard.FocusedRowHandle > -1)
             {
-                LorvaTix.Models.Entitys.ViewMeasureData standard = this.gridViewStandard.GetRow(this.gridViewStandard.FocusedRowHandle) as LorvaTix.Models.Entitys.ViewMeasureData;
+                ViewMeasureData standard = this.gridViewStandard.GetRow(this.gridViewStandard.FocusedRowHandle) as ViewMeasureData;
                 FormMeasureName form = new FormMeasureName(3, standard.Uid, standard.Name, standard.Remark);
 
                 form.ValidationData = (string uid, string name) =>
                 {
                     // A name clashes only with another entry in the same group. The entry being
                     // renamed is excluded by uid, so keeping its current name is allowed.
-                    bool value = this.MeasureDataList.Exists((LorvaTix.Models.Entitys.ViewMeasureData i) => i.GroupUid == standard.GroupUid && i.Uid != uid && i.Name == name);
+                    bool value = this.MeasureDataList.Exists(i => i.GroupUid == standard.GroupUid && i.Uid != uid && i.Name == name);
                     Action<bool> validationResult = form.ValidationResult;
                     if (validationResult != null)
                     {
                         validationResult(value);
                     }
                 };
-                bool flag2 = DialogResult.OK == FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false);
-                if (flag2)
+                if (DialogResult.OK == FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false))
                 {
                     // Every entry with this Uid is renamed, not just the focused row object, so
                     // all copies of the entry stay consistent across the tree and both grids.
-                    this.MeasureDataList.FindAll((LorvaTix.Models.Entitys.ViewMeasureData i) => i.Uid == standard.Uid).ForEach(delegate (LorvaTix.Models.Entitys.ViewMeasureData i)
+                    this.MeasureDataList.FindAll(i => i.Uid == standard.Uid).ForEach(delegate (ViewMeasureData i)
                     {
                         i.Name = form.DataName;
                         i.Remark = form.DataRemark;
@@ -474,24 +456,22 @@ namespace LorvaTix.GlossQC
 
         private void barButtonItemRenameRemark_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool flag = this.gridViewSample.FocusedRowHandle < 1;
-            if (!flag)
+            if (this.gridViewSample.FocusedRowHandle >= 1)
             {
-                LorvaTix.Models.Entitys.ViewMeasureData sample = this.gridViewSample.GetRow(this.gridViewSample.FocusedRowHandle) as LorvaTix.Models.Entitys.ViewMeasureData;
+                ViewMeasureData sample = this.gridViewSample.GetRow(this.gridViewSample.FocusedRowHandle) as ViewMeasureData;
                 FormMeasureName form = new FormMeasureName(4, sample.Uid, sample.Name, sample.Remark);
                 form.ValidationData = (string uid, string name) =>
                 {
-                    bool value = this.MeasureDataList.Exists((LorvaTix.Models.Entitys.ViewMeasureData i) => i.GroupUid == sample.GroupUid && i.Uid != uid && i.Name == name);
+                    bool value = this.MeasureDataList.Exists(i => i.GroupUid == sample.GroupUid && i.Uid != uid && i.Name == name);
                     Action<bool> validationResult = form.ValidationResult;
                     if (validationResult != null)
                     {
                         validationResult(value);
                     }
                 };
-                bool flag2 = DialogResult.OK == FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false);
-                if (flag2)
+                if (DialogResult.OK == FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false))
                 {
-                    this.MeasureDataList.FindAll((LorvaTix.Models.Entitys.ViewMeasureData i) => i.Uid == sample.Uid).ForEach(delegate (LorvaTix.Models.Entitys.ViewMeasureData i)
+                    this.MeasureDataList.FindAll(i => i.Uid == sample.Uid).ForEach(delegate (ViewMeasureData i)
                     {
                         i.Name = form.DataName;
                         i.Remark = form.DataRemark;
@@ -506,11 +486,9 @@ namespace LorvaTix.GlossQC
         private void barButtonItemStandardDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
             // An empty selection returns without asking for confirmation.
-            bool flag = this.gridViewStandard.GetSelectedRows().Length == 0;
-            if (!flag)
+            if (this.gridViewStandard.GetSelectedRows().Length != 0)
             {
-                bool flag2 = DialogResult.Yes != FormShowHelper.ShowMessage("确定要删除选中的标样及下属试样？".ToMultiLanguage(), "提示".ToMultiLanguage(), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                if (!flag2)
+                if (DialogResult.Yes == FormShowHelper.ShowMessage("确定要删除选中的标样及下属试样？".ToMultiLanguage(), "提示".ToMultiLanguage(), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk))
                 {
                     // Group ids are collected first and removed afterwards, because removing while
                     // reading the grid would shift the row handles still being read.
@@ -519,9 +497,8 @@ namespace LorvaTix.GlossQC
                     for (int i = 0; i < rows.Length; i++)
                     {
                         int row = rows[i];
-                        LorvaTix.Models.Entitys.ViewMeasureData item = this.gridViewStandard.GetRow(row) as LorvaTix.Models.Entitys.ViewMeasureData;
-                        bool flag3 = item != null;
-                        if (flag3)
+                        ViewMeasureData item = this.gridViewStandard.GetRow(row) as ViewMeasureData;
+                        if (item != null)
                         {
                             groupDelUID.Add(item.GroupUid);
                         }
@@ -532,7 +509,7 @@ namespace LorvaTix.GlossQC
                         // deletes the standard together with every sample under it, as the
                         // confirmation text warns. Selecting two standards of the same group just
                         // repeats a removal that finds nothing.
-                        this.MeasureDataList.RemoveAll((LorvaTix.Models.Entitys.ViewMeasureData m) => m.GroupUid == groupUid);
+                        this.MeasureDataList.RemoveAll(m => m.GroupUid == groupUid);
                     }
                     this.RefreshProjectTree();
                     this.RefreshStandard();
@@ -544,11 +521,9 @@ namespace LorvaTix.GlossQC
 
         private void barButtonItemDeleteSample_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool flag = this.gridViewSample.GetSelectedRows().Length == 0;
-            if (!flag)
+            if (this.gridViewSample.GetSelectedRows().Length != 0)
             {
-                bool flag2 = DialogResult.Yes != FormShowHelper.ShowMessage("确定要删除选中的试样？".ToMultiLanguage(), "提示".ToMultiLanguage(), MessageBoxButtons.YesNo, MessageBoxIcon.None);
-                if (!flag2)
+                if (DialogResult.Yes == FormShowHelper.ShowMessage("确定要删除选中的试样？".ToMultiLanguage(), "提示".ToMultiLanguage(), MessageBoxButtons.YesNo, MessageBoxIcon.None))
                 {
                     // Uids are gathered before any removal, so the selected row handles stay valid
                     // while they are read.
@@ -557,11 +532,10 @@ namespace LorvaTix.GlossQC
                     for (int i = 0; i < rows.Length; i++)
                     {
                         int row = rows[i];
-                        LorvaTix.Models.Entitys.ViewMeasureData item = this.gridViewSample.GetRow(row) as LorvaTix.Models.Entitys.ViewMeasureData;
+                        ViewMeasureData item = this.gridViewSample.GetRow(row) as ViewMeasureData;
                         // Only rows typed as Sample are collected, so the group's standard, if it
                         // appears in this grid, survives a sample delete.
-                        bool flag3 = item.DataType == EnumMeasureDataType.Sample;
-                        if (flag3)
+                        if (item.DataType == EnumMeasureDataType.Sample)
                         {
                             sampleDelUID.Add(item.Uid);
                         }
@@ -571,7 +545,7 @@ namespace LorvaTix.GlossQC
                         // Removal is by Uid, so every entry sharing the selected sample's Uid
                         // goes. The rename handlers also treat Uid as possibly shared, since they
                         // update every match.
-                        this.MeasureDataList.RemoveAll((LorvaTix.Models.Entitys.ViewMeasureData i) => i.Uid == uid);
+                        this.MeasureDataList.RemoveAll(i => i.Uid == uid);
                     }
                     this.RefreshProjectTree();
                     this.RefreshSample();
@@ -582,10 +556,9 @@ namespace LorvaTix.GlossQC
 
         private void ToolSetAsStandard_ItemClick(object sender, ItemClickEventArgs e)
         {
-            LorvaTix.Models.Entitys.ViewMeasureData sample = this.currentSample;
-            LorvaTix.Models.Entitys.ViewMeasureData standard = this.currentStandard;
-            bool flag = sample == null;
-            if (flag)
+            ViewMeasureData sample = this.currentSample;
+            ViewMeasureData standard = this.currentStandard;
+            if (sample == null)
             {
                 FormShowHelper.ShowMessage("请选择试样".ToMultiLanguage(), null, null, MessageBoxIcon.None);
             }
@@ -605,7 +578,7 @@ namespace LorvaTix.GlossQC
                 // Only the entries of the affected group are recalculated, because their derived
                 // values are relative to the group's standard, which has just changed. The false
                 // argument differs from the settings path, which passes true for the whole list.
-                this.dataHandler.RefreshViewMeasureDatas(this.MeasureDataList.FindAll((LorvaTix.Models.Entitys.ViewMeasureData i) => i.GroupUid == sample.GroupUid), false);
+                this.dataHandler.RefreshViewMeasureDatas(this.MeasureDataList.FindAll(i => i.GroupUid == sample.GroupUid), false);
                 this.RefreshProjectTree();
                 this.RefreshStandard();
                 this.RefreshSample();
@@ -618,19 +591,16 @@ namespace LorvaTix.GlossQC
         #region GlossTreeHandler
         private void treeProject_RowClick(object sender, DevExpress.XtraTreeList.RowClickEventArgs e)
         {
-            bool flag = this.treeProject.FocusedNode == null;
-            if (!flag)
+            if (this.treeProject.FocusedNode != null)
             {
                 TreeListNode focusedNode = this.treeProject.FocusedNode;
                 ProjectItem projectItem = this.treeProject.GetRow(focusedNode.Id) as ProjectItem;
-                bool flag2 = string.IsNullOrEmpty(projectItem.Code);
-                if (flag2)
+                if (string.IsNullOrEmpty(projectItem.Code))
                 {
                     // Nodes whose parent id is "tree_2" are standards. Every other leaf is treated
                     // as a sample of its parent. Nodes with a Code are not data entries and are
                     // ignored.
-                    bool flag3 = projectItem.ParentId == "tree_2";
-                    if (flag3)
+                    if (projectItem.ParentId == "tree_2")
                     {
                         this.SelectStandard(projectItem.Id);
                     }
@@ -659,9 +629,8 @@ namespace LorvaTix.GlossQC
             }
             for (int j = 0; j < this.gridViewStandard.RowCount; j++)
             {
-                LorvaTix.Models.Entitys.ViewMeasureData tempData = (LorvaTix.Models.Entitys.ViewMeasureData)this.gridViewStandard.GetRow(j);
-                bool flag2 = tempData.Uid == standardId;
-                if (flag2)
+                ViewMeasureData tempData = (ViewMeasureData)this.gridViewStandard.GetRow(j);
+                if (tempData.Uid == standardId)
                 {
                     this.gridViewStandard.FocusedRowHandle = j;
                     this.gridViewStandard.SelectRow(j);
