@@ -73,8 +73,8 @@ namespace LorvaTix.Example
             Console.WriteLine("standards in meter: " + (await DeviceConnectionHelper.GlossReadStandardsCountAsync()).Result);
             var del = await DeviceConnectionHelper.GlossSendDelSingleStandardAsync(0);
             Print("GlossSendDelSingleStandardAsync(0)", del.Success, del.Message, "left " + (await DeviceConnectionHelper.GlossReadStandardsCountAsync()).Result + ", first " + (await DeviceConnectionHelper.GlossReadSingleStandardAsync(0)).Result?.Name);
-            var delAll = await DeviceConnectionHelper.GlossSendDelAllStandardAsyc();
-            Print("GlossSendDelAllStandardAsyc", delAll.Success, delAll.Message, "left " + (await DeviceConnectionHelper.GlossReadStandardsCountAsync()).Result);
+            var delAll = await DeviceConnectionHelper.GlossSendDelAllStandardAsync();
+            Print("GlossSendDelAllStandardAsync", delAll.Success, delAll.Message, "left " + (await DeviceConnectionHelper.GlossReadStandardsCountAsync()).Result);
             DeviceConnectionHelper.CloseConnect();
         }
 

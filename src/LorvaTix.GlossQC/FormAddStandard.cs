@@ -202,10 +202,10 @@ namespace LorvaTix.GlossQC
                 // In send mode the standard goes to the device only after every local check has
                 // passed; on failure the dialog stays open with the device's message and
                 // DialogResult is left unset.
-                var r = await DeviceConnectionHelper.GlossSendNewStandardAsync(helper.ConvertToStructStandard(StandardData, null));
-                if (!r.Success)
+                var sendResult = await DeviceConnectionHelper.GlossSendNewStandardAsync(helper.ConvertToStructStandard(StandardData, null));
+                if (!sendResult.Success)
                 {
-                    FormShowHelper.ShowMessage(r.Message);
+                    FormShowHelper.ShowMessage(sendResult.Message);
                     return;
                 }
                 else

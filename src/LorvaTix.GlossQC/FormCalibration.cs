@@ -21,21 +21,21 @@ namespace LorvaTix.GlossQC
     public partial class FormCalibration : BaseForm
     {
         //校准类型集合 按添加的先后注意顺序
-        private List<EnumCalibrationType> caliberateList = new List<EnumCalibrationType>();
+        private List<EnumCalibrationType> calibrationList = new List<EnumCalibrationType>();
 
         /// <summary>
         /// 是否强制校准（为 true 时隐藏跳过校准按钮）
         /// </summary>
         private bool activeCalibration { get; set; }
 
-        /// <param name="_activeCalibration">是否强制校准（为 true 时隐藏跳过校准按钮）</param>
-        public FormCalibration(List<EnumCalibrationType> caliberateTypes, bool _activeCalibration = false)
+        /// <param name="activeCalibration">是否强制校准（为 true 时隐藏跳过校准按钮）</param>
+        public FormCalibration(List<EnumCalibrationType> calibrationTypes, bool activeCalibration = false)
         {
             // The caller's list is kept by reference, not copied, so finished steps also vanish
             // from the caller's list. It must hold at least one step, since index 0 is read on
             // load.
-            this.caliberateList = caliberateTypes;
-            this.activeCalibration = _activeCalibration;
+            this.calibrationList = calibrationTypes;
+            this.activeCalibration = activeCalibration;
 
             InitializeComponent();
         }
@@ -43,7 +43,7 @@ namespace LorvaTix.GlossQC
         private void FormCalibration_Load(object sender, EventArgs e)
         {
             // The designer starts the link hidden; it appears only when the constructor got
-            // _activeCalibration false.
+            // activeCalibration false.
             this.lab_skip.Visible = !activeCalibration;
             this.InitData();
         }
@@ -54,7 +54,7 @@ namespace LorvaTix.GlossQC
             string correctedImagePath, correctedTipMessage;
             // Asks for the head step's image path and tip text, both returned through out
             // parameters.
-            new PDevice().GetCalibrationImage(caliberateList[0], out correctedImagePath, out correctedTipMessage);
+            new PDevice().GetCalibrationImage(calibrationList[0], out correctedImagePath, out correctedTipMessage);
 
             //首先尝试从文件中加载图片
             if (string.IsNullOrEmpty(correctedImagePath))
@@ -63,7 +63,7 @@ namespace LorvaTix.GlossQC
                 // label takes the picture's place.
                 this.pictureBox.Visible = false;
                 this.labTitle.Visible = true;
-                this.labTitle.Text = caliberateList[0].ToMultiLanguage<EnumCalibrationType>();
+                this.labTitle.Text = calibrationList[0].ToMultiLanguage<EnumCalibrationType>();
             }
             else
             {
@@ -74,7 +74,7 @@ namespace LorvaTix.GlossQC
                 this.labTitle.Visible = false;
             }
 
-            this.Text = caliberateList[0].ToMultiLanguage<EnumCalibrationType>();
+            this.Text = calibrationList[0].ToMultiLanguage<EnumCalibrationType>();
             this.labMsg.Text = correctedTipMessage;
         }
 
@@ -94,8 +94,8 @@ namespace LorvaTix.GlossQC
             }
 
             //显示加载等待窗口
-            FormShowHelper.ShowLoadingForm(caliberateList[0].ToMultiLanguage<EnumCalibrationType>() + "...");
-            var result = await DeviceConnectionHelper.GlossSendCalibrationAsync(caliberateList[0]);
+            FormShowHelper.ShowLoadingForm(calibrationList[0].ToMultiLanguage<EnumCalibrationType>() + "...");
+            var result = await DeviceConnectionHelper.GlossSendCalibrationAsync(calibrationList[0]);
             FormShowHelper.CloseLoadingForm();
             // On failure the head step stays in the list, so the next click retries the same step.
             if (!result.Success)
@@ -106,7 +106,7 @@ namespace LorvaTix.GlossQC
 
             // Only these two types record a time; any other type is saved with its timestamps
             // unchanged.
-            switch (caliberateList[0])
+            switch (calibrationList[0])
             {
                 case EnumCalibrationType.ZeroCalibration: GlobalSettings.DeviceCalibrationInfo.ZeroCalibrationTime = DateTime.Now; break;
                 case EnumCalibrationType.Calibration: GlobalSettings.DeviceCalibrationInfo.CalibrationTime = DateTime.Now; break;
@@ -116,8 +116,8 @@ namespace LorvaTix.GlossQC
             // The head is removed only after success, so list order is step order. For example,
             // [ZeroCalibration, IntegratedFormWhite] becomes [IntegratedFormWhite], and InitData
             // redraws for it.
-            caliberateList.RemoveAt(0);
-            if (caliberateList.Count > 0)
+            calibrationList.RemoveAt(0);
+            if (calibrationList.Count > 0)
             {
                 this.InitData();
             }
@@ -137,7 +137,7 @@ namespace LorvaTix.GlossQC
         private void lab_skip_Click(object sender, EventArgs e)
         {
             //关闭窗口
-            foreach (var item in caliberateList)
+            foreach (var item in calibrationList)
             {
                 // Skipped steps get the same timestamps as completed ones, though nothing is sent
                 // to the device.

@@ -18,10 +18,10 @@ namespace LorvaTix.GlossQC
             this.btnStartMeasure = new DevExpress.XtraEditors.SimpleButton();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
-            this.spFrequency = new DevExpress.XtraEditors.SpinEdit();
+            this.spTotalTimes = new DevExpress.XtraEditors.SpinEdit();
             this.spInterval = new DevExpress.XtraEditors.SpinEdit();
             this.chkNumberLimit = new DevExpress.XtraEditors.CheckEdit();
-            ((System.ComponentModel.ISupportInitialize)(this.spFrequency.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spTotalTimes.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spInterval.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkNumberLimit.Properties)).BeginInit();
             this.SuspendLayout();
@@ -54,21 +54,21 @@ namespace LorvaTix.GlossQC
             this.labelControl2.TabIndex = 50;
             this.labelControl2.Text = "测量间隔（毫秒）";
             // 
-            // spFrequency
+            // spTotalTimes
             // 
-            this.spFrequency.EditValue = new decimal(new int[] { 100, 0, 0, 0 });
-            this.spFrequency.Location = new System.Drawing.Point(80, 64);
-            this.spFrequency.Name = "spFrequency";
-            this.spFrequency.Properties.Appearance.Options.UseTextOptions = true;
-            this.spFrequency.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
-            this.spFrequency.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.spTotalTimes.EditValue = new decimal(new int[] { 100, 0, 0, 0 });
+            this.spTotalTimes.Location = new System.Drawing.Point(80, 64);
+            this.spTotalTimes.Name = "spTotalTimes";
+            this.spTotalTimes.Properties.Appearance.Options.UseTextOptions = true;
+            this.spTotalTimes.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.spTotalTimes.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.spFrequency.Properties.Increment = new decimal(new int[] { 100, 0, 0, 0 });
-            this.spFrequency.Properties.Mask.EditMask = "d";
-            this.spFrequency.Properties.ReadOnly = true;
-            this.spFrequency.Properties.SpinStyle = DevExpress.XtraEditors.Controls.SpinStyles.Vertical;
-            this.spFrequency.Size = new System.Drawing.Size(167, 20);
-            this.spFrequency.TabIndex = 51;
+            this.spTotalTimes.Properties.Increment = new decimal(new int[] { 100, 0, 0, 0 });
+            this.spTotalTimes.Properties.Mask.EditMask = "d";
+            this.spTotalTimes.Properties.ReadOnly = true;
+            this.spTotalTimes.Properties.SpinStyle = DevExpress.XtraEditors.Controls.SpinStyles.Vertical;
+            this.spTotalTimes.Size = new System.Drawing.Size(167, 20);
+            this.spTotalTimes.TabIndex = 51;
             // 
             // spInterval
             // 
@@ -103,7 +103,7 @@ namespace LorvaTix.GlossQC
             this.ClientSize = new System.Drawing.Size(390, 258);
             this.Controls.Add(this.chkNumberLimit);
             this.Controls.Add(this.spInterval);
-            this.Controls.Add(this.spFrequency);
+            this.Controls.Add(this.spTotalTimes);
             this.Controls.Add(this.labelControl2);
             this.Controls.Add(this.labelControl1);
             this.Controls.Add(this.btnStartMeasure);
@@ -113,7 +113,7 @@ namespace LorvaTix.GlossQC
             this.Name = "FormContinuousMeasure";
             this.Text = "连续测量";
             this.Load += new System.EventHandler(this.FormContinuousMeasure_Load);
-            ((System.ComponentModel.ISupportInitialize)(this.spFrequency.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spTotalTimes.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spInterval.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.chkNumberLimit.Properties)).EndInit();
             this.ResumeLayout(false);
@@ -123,7 +123,7 @@ namespace LorvaTix.GlossQC
         private DevExpress.XtraEditors.SimpleButton btnStartMeasure;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.LabelControl labelControl2;
-        private DevExpress.XtraEditors.SpinEdit spFrequency;
+        private DevExpress.XtraEditors.SpinEdit spTotalTimes;
         private DevExpress.XtraEditors.SpinEdit spInterval;
         private DevExpress.XtraEditors.CheckEdit chkNumberLimit;
     }

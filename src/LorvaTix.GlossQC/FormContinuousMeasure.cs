@@ -25,7 +25,7 @@ namespace LorvaTix.GlossQC
 
         private void FormContinuousMeasure_Load(object sender, EventArgs e)
         {
-            spFrequency.Value = data.TotalTimes;
+            spTotalTimes.Value = data.TotalTimes;
             chkNumberLimit.Checked = data.InfiniteTimes;
             spInterval.Value = data.Interval;
         }
@@ -34,7 +34,7 @@ namespace LorvaTix.GlossQC
         {
             // With unlimited checked, the count can't be edited, though its value is still written
             // back.
-            spFrequency.ReadOnly = chkNumberLimit.Checked;
+            spTotalTimes.ReadOnly = chkNumberLimit.Checked;
         }
 
         private void btnStartMeasure_Click(object sender, EventArgs e)
@@ -49,7 +49,7 @@ namespace LorvaTix.GlossQC
             btnStartMeasure.Enabled = false;
 
             data.MeasuredTimes = 0;
-            data.TotalTimes = (int)spFrequency.Value;
+            data.TotalTimes = (int)spTotalTimes.Value;
             data.InfiniteTimes = chkNumberLimit.Checked;
             data.Interval = (int)spInterval.Value;
             // Setting DialogResult closes a form shown with ShowDialog and reports OK to the

@@ -364,9 +364,9 @@ namespace LorvaTix.GlossQC
                         selectdata.Add(item);
                 }
 
-                var gm = new GlossManager();
+                var glossManager = new GlossManager();
                 // A false return from GlossManager.Add is shown as a save failure and stops there.
-                if (!gm.Add(selectdata, currentStandard.ToleranceInfo))
+                if (!glossManager.Add(selectdata, currentStandard.ToleranceInfo))
                 {
                     FormShowHelper.ShowMessage(MultiLanguage.ToMultiLanguage("保存失败"));
                     return;

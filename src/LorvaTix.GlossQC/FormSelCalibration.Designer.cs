@@ -47,7 +47,7 @@ namespace LorvaTix.GlossQC
 			this.btnDeleteAll = new DevExpress.XtraEditors.SimpleButton();
 			this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
 			this.pnlTop = new System.Windows.Forms.Panel();
-			this.pnlButtom = new DevExpress.XtraEditors.SidePanel();
+			this.pnlBottom = new DevExpress.XtraEditors.SidePanel();
 			this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
 			this.chk_Device_Gloss20 = new DevExpress.XtraEditors.CheckEdit();
 			this.chk_Device_Gloss60 = new DevExpress.XtraEditors.CheckEdit();
@@ -58,7 +58,7 @@ namespace LorvaTix.GlossQC
 			((System.ComponentModel.ISupportInitialize)(this.gridViewSample)).BeginInit();
 			this.flowLayoutPanel1.SuspendLayout();
 			this.pnlTop.SuspendLayout();
-			this.pnlButtom.SuspendLayout();
+			this.pnlBottom.SuspendLayout();
 			this.flowLayoutPanel2.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.chk_Device_Gloss20.Properties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.chk_Device_Gloss60.Properties)).BeginInit();
@@ -258,17 +258,17 @@ namespace LorvaTix.GlossQC
 			this.pnlTop.Size = new System.Drawing.Size(854, 48);
 			this.pnlTop.TabIndex = 52;
 			// 
-			// pnlButtom
+			// pnlBottom
 			// 
-			this.pnlButtom.BorderThickness = 0;
-			this.pnlButtom.Controls.Add(this.flowLayoutPanel2);
-			this.pnlButtom.Controls.Add(this.chartCurve);
-			this.pnlButtom.Dock = System.Windows.Forms.DockStyle.Bottom;
-			this.pnlButtom.Location = new System.Drawing.Point(0, 351);
-			this.pnlButtom.Name = "pnlButtom";
-			this.pnlButtom.Size = new System.Drawing.Size(854, 244);
-			this.pnlButtom.TabIndex = 53;
-			this.pnlButtom.Text = "sidePanel1";
+			this.pnlBottom.BorderThickness = 0;
+			this.pnlBottom.Controls.Add(this.flowLayoutPanel2);
+			this.pnlBottom.Controls.Add(this.chartCurve);
+			this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+			this.pnlBottom.Location = new System.Drawing.Point(0, 351);
+			this.pnlBottom.Name = "pnlBottom";
+			this.pnlBottom.Size = new System.Drawing.Size(854, 244);
+			this.pnlBottom.TabIndex = 53;
+			this.pnlBottom.Text = "sidePanel1";
 			// 
 			// flowLayoutPanel2
 			// 
@@ -354,7 +354,7 @@ namespace LorvaTix.GlossQC
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(854, 595);
 			this.Controls.Add(this.pnlFill);
-			this.Controls.Add(this.pnlButtom);
+			this.Controls.Add(this.pnlBottom);
 			this.Controls.Add(this.pnlTop);
 			this.DoubleBuffered = true;
 			this.LookAndFeel.SkinName = "";
@@ -367,7 +367,7 @@ namespace LorvaTix.GlossQC
 			this.flowLayoutPanel1.ResumeLayout(false);
 			this.flowLayoutPanel1.PerformLayout();
 			this.pnlTop.ResumeLayout(false);
-			this.pnlButtom.ResumeLayout(false);
+			this.pnlBottom.ResumeLayout(false);
 			this.flowLayoutPanel2.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.chk_Device_Gloss20.Properties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.chk_Device_Gloss60.Properties)).EndInit();
@@ -396,7 +396,7 @@ namespace LorvaTix.GlossQC
         private DevExpress.XtraGrid.Columns.GridColumn colMeasureValue;
         private DevExpress.XtraGrid.Columns.GridColumn colCalibrationValue;
         private System.Windows.Forms.Panel pnlTop;
-        private DevExpress.XtraEditors.SidePanel pnlButtom;
+        private DevExpress.XtraEditors.SidePanel pnlBottom;
         private DevExpress.XtraEditors.SidePanel pnlFill;
         private DevExpress.XtraCharts.ChartControl chartCurve;
         private DevExpress.XtraGrid.Columns.GridColumn colIsAdd;

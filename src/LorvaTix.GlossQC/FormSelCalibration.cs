@@ -50,7 +50,7 @@ namespace LorvaTix.GlossQC
 			}
 		}
 
-		private void gridViewSample_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+		private void gridViewSample_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
 		{
 			if (e.Column == colMeasureAngle && e.Value != null)
 			{
@@ -287,7 +287,7 @@ namespace LorvaTix.GlossQC
 
 		private void btnAdd_Click(object sender, EventArgs e)
 		{
-			FormShowHelper.ShowDialog(new FormAddSelfCalibration((SelfCalibrationData data) =>
+			FormShowHelper.ShowDialog(new FormAddSelfCalibration(data =>
 			{
 				calibrationDatas.Add(data);
 				RefreshData();
@@ -369,8 +369,7 @@ namespace LorvaTix.GlossQC
 			List<SelfCalibrationData> selfCalibrations = new List<SelfCalibrationData>();
 			foreach (int rowHandle in rowHandles)
 			{
-				SelfCalibrationData select = gridViewSample.GetRow(rowHandle) as SelfCalibrationData;
-				selfCalibrations.Add(select);
+				selfCalibrations.Add(gridViewSample.GetRow(rowHandle) as SelfCalibrationData);
 			}
 			List<int> delIndexs = new List<int>();
 			foreach (SelfCalibrationData selfCalibration in selfCalibrations)
@@ -480,31 +479,31 @@ namespace LorvaTix.GlossQC
 					}
 					if (selfCalibration.MeasureAngle == EnumMeasureAngle.Angle_20)
 					{
-						GlossMeasureResult find_20_0 = result.Find(i => i.Gloss_20 == -10);
-						if (find_20_0 != null)
+						GlossMeasureResult freeRecord20 = result.Find(i => i.Gloss_20 == -10);
+						if (freeRecord20 != null)
 						{
-							find_20_0.Gloss_20 = selfCalibration.StandardValue;
-							find_20_0.OriGloss_20 = selfCalibration.MeasureValue;
+							freeRecord20.Gloss_20 = selfCalibration.StandardValue;
+							freeRecord20.OriGloss_20 = selfCalibration.MeasureValue;
 							continue;
 						}
 					}
 					else if (selfCalibration.MeasureAngle == EnumMeasureAngle.Angle_60)
 					{
-						GlossMeasureResult find_60_0 = result.Find(i => i.Gloss_60 == -10);
-						if (find_60_0 != null)
+						GlossMeasureResult freeRecord60 = result.Find(i => i.Gloss_60 == -10);
+						if (freeRecord60 != null)
 						{
-							find_60_0.Gloss_60 = selfCalibration.StandardValue;
-							find_60_0.OriGloss_60 = selfCalibration.MeasureValue;
+							freeRecord60.Gloss_60 = selfCalibration.StandardValue;
+							freeRecord60.OriGloss_60 = selfCalibration.MeasureValue;
 							continue;
 						}
 					}
 					else if (selfCalibration.MeasureAngle == EnumMeasureAngle.Angle_85)
 					{
-						GlossMeasureResult find_85_0 = result.Find(i => i.Gloss_85 == -10);
-						if (find_85_0 != null)
+						GlossMeasureResult freeRecord85 = result.Find(i => i.Gloss_85 == -10);
+						if (freeRecord85 != null)
 						{
-							find_85_0.Gloss_85 = selfCalibration.StandardValue;
-							find_85_0.OriGloss_85 = selfCalibration.MeasureValue;
+							freeRecord85.Gloss_85 = selfCalibration.StandardValue;
+							freeRecord85.OriGloss_85 = selfCalibration.MeasureValue;
 							continue;
 						}
 					}
@@ -576,7 +575,7 @@ namespace LorvaTix.GlossQC
 			RefreshData();
 		}
 
-		private void gridViewSample_RowCellStyle(object sender, DevExpress.XtraGrid.Views.Grid.RowCellStyleEventArgs e)
+		private void gridViewSample_RowCellStyle(object sender, RowCellStyleEventArgs e)
 		{
 			if (e.RowHandle < 0)
 			{
@@ -632,11 +631,11 @@ namespace LorvaTix.GlossQC
 				}
 
 				Series series_20Degree = new Series("20°", ViewType.Line);
-				series_20Degree.View = new DevExpress.XtraCharts.LineSeriesView() { MarkerVisibility = DefaultBoolean.False };
+				series_20Degree.View = new LineSeriesView() { MarkerVisibility = DefaultBoolean.False };
 				Series series_60Degree = new Series("60°", ViewType.Line);
-				series_60Degree.View = new DevExpress.XtraCharts.LineSeriesView() { MarkerVisibility = DefaultBoolean.False };
+				series_60Degree.View = new LineSeriesView() { MarkerVisibility = DefaultBoolean.False };
 				Series series_85Degree = new Series("85°", ViewType.Line);
-				series_85Degree.View = new DevExpress.XtraCharts.LineSeriesView() { MarkerVisibility = DefaultBoolean.False };
+				series_85Degree.View = new LineSeriesView() { MarkerVisibility = DefaultBoolean.False };
 
 				// Every curve starts at the origin, so an angle with no entries still draws a
 				// single point.

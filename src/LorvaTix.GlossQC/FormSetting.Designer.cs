@@ -83,7 +83,7 @@ namespace LorvaTix.GlossQC
             this.spFloor60 = new DevExpress.XtraEditors.SpinEdit();
             this.txtBetween60 = new DevExpress.XtraEditors.TextEdit();
             this.txtBeyond60 = new DevExpress.XtraEditors.TextEdit();
-            this.lblAnale20 = new DevExpress.XtraEditors.LabelControl();
+            this.lblAngle20 = new DevExpress.XtraEditors.LabelControl();
             this.spCeiling20 = new DevExpress.XtraEditors.SpinEdit();
             this.spFloor20 = new DevExpress.XtraEditors.SpinEdit();
             this.txtBetween20 = new DevExpress.XtraEditors.TextEdit();
@@ -619,7 +619,7 @@ namespace LorvaTix.GlossQC
             this.grpTolerance.Controls.Add(this.spFloor60);
             this.grpTolerance.Controls.Add(this.txtBetween60);
             this.grpTolerance.Controls.Add(this.txtBeyond60);
-            this.grpTolerance.Controls.Add(this.lblAnale20);
+            this.grpTolerance.Controls.Add(this.lblAngle20);
             this.grpTolerance.Controls.Add(this.spCeiling20);
             this.grpTolerance.Controls.Add(this.spFloor20);
             this.grpTolerance.Controls.Add(this.txtBetween20);
@@ -785,13 +785,13 @@ namespace LorvaTix.GlossQC
             this.txtBeyond60.Size = new System.Drawing.Size(154, 20);
             this.txtBeyond60.TabIndex = 15;
             // 
-            // lblAnale20
+            // lblAngle20
             // 
-            this.lblAnale20.Location = new System.Drawing.Point(52, 95);
-            this.lblAnale20.Name = "lblAnale20";
-            this.lblAnale20.Size = new System.Drawing.Size(20, 14);
-            this.lblAnale20.TabIndex = 14;
-            this.lblAnale20.Text = "20°";
+            this.lblAngle20.Location = new System.Drawing.Point(52, 95);
+            this.lblAngle20.Name = "lblAngle20";
+            this.lblAngle20.Size = new System.Drawing.Size(20, 14);
+            this.lblAngle20.TabIndex = 14;
+            this.lblAngle20.Text = "20°";
             // 
             // spCeiling20
             // 
@@ -1303,7 +1303,7 @@ namespace LorvaTix.GlossQC
         private DevExpress.XtraEditors.SpinEdit spFloor60;
         private DevExpress.XtraEditors.TextEdit txtBetween60;
         private DevExpress.XtraEditors.TextEdit txtBeyond60;
-        private DevExpress.XtraEditors.LabelControl lblAnale20;
+        private DevExpress.XtraEditors.LabelControl lblAngle20;
         private DevExpress.XtraEditors.SpinEdit spCeiling20;
         private DevExpress.XtraEditors.SpinEdit spFloor20;
         private DevExpress.XtraEditors.TextEdit txtBetween20;

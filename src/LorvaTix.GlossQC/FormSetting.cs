@@ -116,8 +116,7 @@ namespace LorvaTix.GlossQC
                     // Control names are "chk" plus the column code, so Substring(3) turns
                     // "chkGloss_20_Text" into "Gloss_20_Text". Renaming a print checkbox changes
                     // its stored code, and saved columns then stop matching it.
-                    bool isChecked = GlobalSettings.QCDeviceSetting.PrintColumns.Exists(i => i.Code == ctrl.Name.Substring(3));
-                    if (isChecked)
+                    if (GlobalSettings.QCDeviceSetting.PrintColumns.Exists(i => i.Code == ctrl.Name.Substring(3)))
                     {
                         // Boxes are only ever checked here, never cleared, so any box whose code
                         // is absent keeps its designer default of unchecked.
@@ -300,24 +299,24 @@ namespace LorvaTix.GlossQC
                 // date. For example, "S" with both boxes checked becomes "S_{index}_{date}".
                 // Include_Index, Include_Date and Include_Name read this form back at load, so the
                 // token text and order must stay in step with them.
-                string standardValue = txtStandardFormat.Text.Trim();
+                string standardFormat = txtStandardFormat.Text.Trim();
                 if (chkStandardIndex.Checked)
                 {
-                    standardValue += "_{index}";
+                    standardFormat += "_{index}";
                 }
                 if (chkStandardDate.Checked)
                 {
-                    standardValue += "_{date}";
+                    standardFormat += "_{date}";
                 }
 
-                string sampleValue = txtSampleFormat.Text.Trim();
+                string sampleFormat = txtSampleFormat.Text.Trim();
                 if (chkSampleIndex.Checked)
                 {
-                    sampleValue += "_{index}";
+                    sampleFormat += "_{index}";
                 }
                 if (chkSampleDate.Checked)
                 {
-                    sampleValue += "_{date}";
+                    sampleFormat += "_{date}";
                 }
 
                 // The existing measure object is changed in place. Assigning it back is still
@@ -326,8 +325,8 @@ namespace LorvaTix.GlossQC
                 // If no measure type radio is checked, the setting falls back to Continuity.
                 config.MeasureType = rdoSingle.Checked ? EnumMeasureType.Single : (rdoAverage.Checked ? EnumMeasureType.ArithmeticMean : EnumMeasureType.Continuous);
                 config.AutoName = chkAutoName.Checked;
-                config.TargetNameFormat = standardValue;
-                config.SampleNameFormat = sampleValue;
+                config.TargetNameFormat = standardFormat;
+                config.SampleNameFormat = sampleFormat;
 
                 GlobalSettings.QCMeasureSetting = config;
             }

@@ -17,7 +17,7 @@ namespace LorvaTix.GlossQC
         /// Stays null until a read succeeds. It holds the device's own values, before display
         /// conversion.
         /// </summary>
-        GlossMeasureResult orginMeasureResult = null;
+        GlossMeasureResult originMeasureResult = null;
         public FormStandardValue()
         {
             InitializeComponent();
@@ -62,7 +62,7 @@ namespace LorvaTix.GlossQC
 
         /// <summary>
         /// Reads the board values from the device and fills both rows of editors. On failure the
-        /// previous values and orginMeasureResult are left as they were.
+        /// previous values and originMeasureResult are left as they were.
         /// </summary>
         private async void ReadData(bool isShowTip = true)
         {
@@ -75,17 +75,17 @@ namespace LorvaTix.GlossQC
                 FormShowHelper.ShowMessage(isShowTip ? ret.Message : null);
                 return;
             }
-            orginMeasureResult = ret.Result;
+            originMeasureResult = ret.Result;
             int decimalPlaces = GlobalDataHandler.GetDecimalPlaces();
             // Device values go through GetGlossValue and are rounded for display. For example,
             // with 1 decimal place, 92.46 shows as 92.5. Edited values go back through
             // ImportValueConvertToGloss, so the two conversions must stay matched.
-            this.spOriGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_20, EnumMeasureAngle.Angle_20), decimalPlaces);
-            this.spOriGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_60, EnumMeasureAngle.Angle_60), decimalPlaces);
-            this.spOriGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.OriGloss_85, EnumMeasureAngle.Angle_85), decimalPlaces);
-            this.spGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_20, EnumMeasureAngle.Angle_20), decimalPlaces);
-            this.spGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_60, EnumMeasureAngle.Angle_60), decimalPlaces);
-            this.spGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(orginMeasureResult.Gloss_85, EnumMeasureAngle.Angle_85), decimalPlaces);
+            this.spOriGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(originMeasureResult.OriGloss_20, EnumMeasureAngle.Angle_20), decimalPlaces);
+            this.spOriGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(originMeasureResult.OriGloss_60, EnumMeasureAngle.Angle_60), decimalPlaces);
+            this.spOriGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(originMeasureResult.OriGloss_85, EnumMeasureAngle.Angle_85), decimalPlaces);
+            this.spGloss20.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(originMeasureResult.Gloss_20, EnumMeasureAngle.Angle_20), decimalPlaces);
+            this.spGloss60.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(originMeasureResult.Gloss_60, EnumMeasureAngle.Angle_60), decimalPlaces);
+            this.spGloss85.EditValue = Math.Round(GlobalDataHandler.GetGlossValue(originMeasureResult.Gloss_85, EnumMeasureAngle.Angle_85), decimalPlaces);
         }
 
         private void chk_Device_Gloss20_CheckedChanged(object sender, EventArgs e)
@@ -105,9 +105,9 @@ namespace LorvaTix.GlossQC
 
         private async void btnOK_Click(object sender, EventArgs e)
         {
-            // A failed or unfinished read leaves orginMeasureResult null, so nothing can be sent
+            // A failed or unfinished read leaves originMeasureResult null, so nothing can be sent
             // without a base to copy.
-            if (orginMeasureResult == null)
+            if (originMeasureResult == null)
             {
                 FormShowHelper.ShowMessage("请先读取初始数据".ToMultiLanguage());
                 return;
@@ -145,8 +145,8 @@ namespace LorvaTix.GlossQC
             }
 
             // Work on a copy so that angles left unchecked are sent back with the values read from
-            // the device, and orginMeasureResult keeps the read values if the send fails.
-            GlossMeasureResult result = orginMeasureResult.DeepClone();
+            // the device, and originMeasureResult keeps the read values if the send fails.
+            GlossMeasureResult result = originMeasureResult.DeepClone();
             if (chk_Device_Gloss20.Checked)
             {
                 result.Gloss_20 = GlobalDataHandler.ImportValueConvertToGloss(gloss20, EnumMeasureAngle.Angle_20);

@@ -274,7 +274,7 @@ namespace LorvaTix.Tests
                 {
                     var seen = new List<string>();
                     Func<FormCalibration, string> describe = dlg =>
-                        string.Join(",", TestHost.Field<List<EnumCalibrationType>>(dlg, "caliberateList")) + (TestHost.Field<Label>(dlg, "lab_skip").Visible ? "+skip" : "");
+                        string.Join(",", TestHost.Field<List<EnumCalibrationType>>(dlg, "calibrationList")) + (TestHost.Field<Label>(dlg, "lab_skip").Visible ? "+skip" : "");
 
                     foreach (var tool in new[] { "ToolZeroCalibration_ItemClick", "ToolWhiteCalibration_ItemClick" })
                     {

@@ -57,7 +57,7 @@ namespace LorvaTix.Tests
         {
             int count = Run(DeviceConnectionHelper.GlossReadSelfDataCountAsync()).Result;
             for (int i = 0; i < count; i++) Assert.True(Run(DeviceConnectionHelper.GlossSendDelSelfDataAsync(i)).Success);
-            Assert.True(Run(DeviceConnectionHelper.GlossSendDelAllStandardAsyc()).Success);
+            Assert.True(Run(DeviceConnectionHelper.GlossSendDelAllStandardAsync()).Success);
         }
 
         /// <summary>A self-calibration record as the meter keeps it: standard and measured value per angle, -10 where unused.</summary>
@@ -105,7 +105,7 @@ namespace LorvaTix.Tests
         {
             var form = new FormStandardValue();
             form.Show();
-            TestHost.WaitFor(() => TestHost.Field<GlossMeasureResult>(form, "orginMeasureResult") != null);
+            TestHost.WaitFor(() => TestHost.Field<GlossMeasureResult>(form, "originMeasureResult") != null);
             return form;
         }
 

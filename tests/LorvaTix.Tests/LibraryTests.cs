@@ -167,7 +167,7 @@ namespace LorvaTix.Tests
             TestHost.Ui(() =>
             {
                 TestHost.Connect();
-                Assert.True(Await(DeviceConnectionHelper.GlossSendDelAllStandardAsyc()).Success);
+                Assert.True(Await(DeviceConnectionHelper.GlossSendDelAllStandardAsync()).Success);
                 foreach (var name in new[] { "T-A", "T-B", "T-C" })
                     Assert.True(Await(DeviceConnectionHelper.GlossSendNewStandardAsync(new StructGlossStandard { State = 1, Name = Encoding.ASCII.GetBytes(name + "\0"), Stand20 = 80, Stand60 = 90, Stand85 = 95, Diff = 1 })).Success);
 
@@ -178,7 +178,7 @@ namespace LorvaTix.Tests
                 Assert.False(missing.Success);
                 Assert.Equal("删除失败", missing.Message);
 
-                Assert.True(Await(DeviceConnectionHelper.GlossSendDelAllStandardAsyc()).Success);
+                Assert.True(Await(DeviceConnectionHelper.GlossSendDelAllStandardAsync()).Success);
                 Assert.Equal(0, Await(DeviceConnectionHelper.GlossReadStandardsCountAsync()).Result);
             });
         }
@@ -200,7 +200,7 @@ namespace LorvaTix.Tests
                     var raw = Await(DeviceConnectionHelper.GlossReadStandardizeRawDataAsync()); results.Add(Tuple.Create(raw.Success, raw.Message));
                     var measure = Await(DeviceConnectionHelper.GlossSendStandardizeMeasureAsync()); results.Add(Tuple.Create(measure.Success, measure.Message));
                     var one = Await(DeviceConnectionHelper.GlossSendDelSingleStandardAsync(0)); results.Add(Tuple.Create(one.Success, one.Message));
-                    var all = Await(DeviceConnectionHelper.GlossSendDelAllStandardAsyc()); results.Add(Tuple.Create(all.Success, all.Message));
+                    var all = Await(DeviceConnectionHelper.GlossSendDelAllStandardAsync()); results.Add(Tuple.Create(all.Success, all.Message));
                     var self = Await(DeviceConnectionHelper.GlossSendSelfMeasureAsync()); results.Add(Tuple.Create(self.Success, self.Message));
                     Assert.All(results, r => Assert.Equal(Tuple.Create(false, "设备未连接"), r));
                 }

@@ -297,7 +297,7 @@ namespace LorvaTix.Tests
 
         static void Start(FormContinuousMeasure f, bool unlimited, int count, int interval)
         {
-            Ctl<SpinEdit>(f, "spFrequency").Value = count;
+            Ctl<SpinEdit>(f, "spTotalTimes").Value = count;
             Ctl<CheckEdit>(f, "chkNumberLimit").Checked = unlimited;
             Ctl<SpinEdit>(f, "spInterval").Value = interval;
             TestHost.Call(f, "btnStartMeasure_Click", null, null);

@@ -60,14 +60,14 @@ namespace LorvaTix.BaseClass
         /// <summary>
         /// 控件级别权限控制
         /// </summary>
-        /// <param name="sontrols">控件集</param>
+        /// <param name="controls">控件集</param>
         /// <param name="authoritieList">权限集</param>
-        private void CheckControlAuthoritie(Control.ControlCollection sontrols, List<String> authoritieList)
+        private void CheckControlAuthoritie(Control.ControlCollection controls, List<String> authoritieList)
         {
             // A control is restricted by putting a permission key in its Tag. A null or empty Tag
             // means no restriction, and a key not found in authoritieList by exact, case-sensitive
             // match hides the element. Nothing here sets Visible back to true.
-            foreach (System.Windows.Forms.Control ctrl in sontrols)
+            foreach (System.Windows.Forms.Control ctrl in controls)
             {
                 if (ctrl != null)
                 {
@@ -140,15 +140,15 @@ namespace LorvaTix.BaseClass
                                 // checked; the grid control itself and any other views are left as
                                 // they are.
                                 DevExpress.XtraGrid.Views.Grid.GridView view = (ctrl as DevExpress.XtraGrid.GridControl).DefaultView as DevExpress.XtraGrid.Views.Grid.GridView;
-                                foreach (DevExpress.XtraGrid.Columns.GridColumn grid in view.Columns)
+                                foreach (DevExpress.XtraGrid.Columns.GridColumn column in view.Columns)
                                 {
-                                    if (grid.Tag != null)
+                                    if (column.Tag != null)
                                     {
-                                        if (!string.IsNullOrEmpty(grid.Tag.ToString()))
+                                        if (!string.IsNullOrEmpty(column.Tag.ToString()))
                                         {
-                                            if (authoritieList.IndexOf(grid.Tag.ToString()) == -1)
+                                            if (authoritieList.IndexOf(column.Tag.ToString()) == -1)
                                             {
-                                                grid.Visible = false;
+                                                column.Visible = false;
                                             }
                                         }
                                     }
@@ -273,9 +273,9 @@ namespace LorvaTix.BaseClass
                         {
                             // Tiles are reached through the TileBar's groups, and the groups
                             // themselves get no translated text.
-                            foreach (DevExpress.XtraEditors.TileGroup groups in (control as DevExpress.XtraBars.Navigation.TileBar).Groups)
+                            foreach (DevExpress.XtraEditors.TileGroup group in (control as DevExpress.XtraBars.Navigation.TileBar).Groups)
                             {
-                                foreach (DevExpress.XtraEditors.TileItem tile in groups.Items)
+                                foreach (DevExpress.XtraEditors.TileItem tile in group.Items)
                                 {
                                     Item item = items.Find(i => i.Key == tile.Name);
                                     if (item != null)

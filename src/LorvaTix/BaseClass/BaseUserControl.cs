@@ -49,23 +49,23 @@ namespace LorvaTix.BaseClass
         /// <summary>
         /// LoadLanguage
         /// </summary>
-        /// <param name="form"></param>
-        public static void LoadLanguage(XtraUserControl form)
+        /// <param name="userControl"></param>
+        public static void LoadLanguage(XtraUserControl userControl)
         {
             if (GlobalLanguage.DefaultLanguage != null
                   && GlobalLanguage.DefaultLanguage != "zh-CN")
             {
                 // Find returns null when no entry matches the Name, and the control then keeps its
                 // designer captions.
-                FormItem op = GlobalLanguage.LanguageLibrary.Forms.Find(i => i.Key == form.Name);
+                FormItem formItem = GlobalLanguage.LanguageLibrary.Forms.Find(i => i.Key == userControl.Name);
 
-                if (op != null)
+                if (formItem != null)
                 {
                     // An empty Value keeps the current Text.
-                    if (!string.IsNullOrEmpty(op.Value))
-                        form.Text = op.Value;
+                    if (!string.IsNullOrEmpty(formItem.Value))
+                        userControl.Text = formItem.Value;
 
-                    LoadLanguage(form.Controls, op.Controls);
+                    LoadLanguage(userControl.Controls, formItem.Controls);
                 }
             }
         }
@@ -94,19 +94,19 @@ namespace LorvaTix.BaseClass
                     || control is TabPage
                     || control is CheckEdit)
                 {
-                    Item cp = items.Find(i => i.Key == control.Name);
-                    if (cp != null)
+                    Item item = items.Find(i => i.Key == control.Name);
+                    if (item != null)
                     {
-                        control.Text = cp.Value;
+                        control.Text = item.Value;
                     }
                 }
                 else if (control is TabNavigationPage)
                 {
                     // Navigation pages expose their title through Caption rather than Text.
-                    Item cp = items.Find(i => i.Key == control.Name);
-                    if (cp != null)
+                    Item item = items.Find(i => i.Key == control.Name);
+                    if (item != null)
                     {
-                        ((TabNavigationPage)control).Caption = cp.Value;
+                        ((TabNavigationPage)control).Caption = item.Value;
                     }
                 }
                 else if (control is TreeList)
@@ -114,10 +114,10 @@ namespace LorvaTix.BaseClass
                     // Tree columns are matched by column Name, not by caption.
                     foreach (TreeListColumn column in ((TreeList)control).Columns)
                     {
-                        Item co = items.Find(i => i.Key == column.Name);
-                        if (co != null)
+                        Item item = items.Find(i => i.Key == column.Name);
+                        if (item != null)
                         {
-                            column.Caption = co.Value;
+                            column.Caption = item.Value;
                         }
                     }
                 }
@@ -130,10 +130,10 @@ namespace LorvaTix.BaseClass
                         foreach (ToolStripItem tsmi in gc.ContextMenuStrip.Items)
                         {
                             // Context menu items are matched by their Name in the same Items list.
-                            Item co = items.Find(i => i.Key == tsmi.Name);
-                            if (co != null)
+                            Item item = items.Find(i => i.Key == tsmi.Name);
+                            if (item != null)
                             {
-                                tsmi.Text = co.Value;
+                                tsmi.Text = item.Value;
                             }
                         }
                     }
@@ -142,10 +142,10 @@ namespace LorvaTix.BaseClass
                     // the Name lookup sets the header Caption.
                     foreach (GridColumn column in (gc.DefaultView as GridView)?.Columns ?? (IEnumerable<GridColumn>)new GridColumn[0])
                     {
-                        Item co = items.Find(i => i.Key == column.Name);
-                        if (co != null)
+                        Item item = items.Find(i => i.Key == column.Name);
+                        if (item != null)
                         {
-                            column.Caption = co.Value;
+                            column.Caption = item.Value;
                         }
 
                         var editor = column.ColumnEdit;

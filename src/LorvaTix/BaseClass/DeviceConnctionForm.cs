@@ -48,7 +48,7 @@ namespace LorvaTix.BaseClass
             gvUSB.OptionsSelection.EnableAppearanceFocusedCell = false;
             gcUSB.DataSource = usbList;
             gcUSB.RefreshDataSource();
-            if ((GlobalSettings.DeviceConnection.IsConnected))
+            if (GlobalSettings.DeviceConnection.IsConnected)
             {
                 //连接显示
                 if (GlobalSettings.DeviceConnection.ConnectType == EnumConnectType.Hardware)
@@ -244,7 +244,7 @@ namespace LorvaTix.BaseClass
             foreach (string name in serialPortNames)
             {
                 // Skips a port name already listed, so a name returned twice appears once.
-                if (!usbList.Exists(new Predicate<USBDeviceInfo>((USBDeviceInfo i) => { return i.SerialPortId == name; })))
+                if (!usbList.Exists(i => i.SerialPortId == name))
                 {
                     usbList.Add(new USBDeviceInfo { SerialPortId = name, SerialPortName = name });
                 }

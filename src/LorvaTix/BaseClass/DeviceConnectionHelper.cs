@@ -24,7 +24,7 @@ namespace LorvaTix.BaseClass
         /// </summary>
         private static readonly object deviceLock = new object();
 
-        public static int ExecutionStatus = 0;
+        public static int ExecutionStatus = (int)EnumExecutionStatus.Open;
 
         #region 属性
 
@@ -32,9 +32,9 @@ namespace LorvaTix.BaseClass
         /// Raised with the new connection state after the global connection and device settings
         /// have been updated.
         /// </summary>
-        public static System.Action<bool> ConnectStatusCallback;
+        public static Action<bool> ConnectStatusCallback;
 
-        public static System.Action<string, GlossMeasureResult> ButtonClick;
+        public static Action<string, GlossMeasureResult> ButtonClick;
 
         /// <summary>
         /// False when no device object exists, so every helper below can test this before touching
@@ -117,7 +117,7 @@ namespace LorvaTix.BaseClass
                 if (Device != null) return;
                 Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
             }
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             if (!await Device.Open(port))
                 Device = null;
         }
@@ -148,7 +148,7 @@ namespace LorvaTix.BaseClass
                 if (Device != null) return false;
                 Device = factory.InitDevice(Glossmeter.Enums.EnumConnectType.Hardware);
             }
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
 
             var ret = await Device.Open(port);
             // Device is cleared on failure so a later attempt starts from a fresh factory
@@ -172,20 +172,20 @@ namespace LorvaTix.BaseClass
         /// <summary>
         /// 连接状态回调
         /// </summary>
-        /// <param name="partName"></param>
+        /// <param name="portName"></param>
         /// <param name="status"></param>
-        private static void UpdateDeviceListInfoAsync(string partName, bool status)
+        private static void UpdateDeviceListInfoAsync(string portName, bool status)
         {
             // Ignores events for ports other than the current device, including ones that arrive
             // after Device was cleared.
-            if (Device == null || Device.Info.ConnectName != partName)
+            if (Device == null || Device.Info.ConnectName != portName)
                 return;
 
             if (status)
             {
                 GlobalSettings.DeviceConnection.IsConnected = true;
                 GlobalSettings.DeviceConnection.ConnectType = LorvaTix.Models.Enums.EnumConnectType.Hardware;
-                GlobalSettings.DeviceConnection.ConnectedId = partName;
+                GlobalSettings.DeviceConnection.ConnectedId = portName;
                 // The name is left empty for hardware connections; only the port is recorded as
                 // the id.
                 GlobalSettings.DeviceConnection.ConnectedName = string.Empty;
@@ -262,9 +262,9 @@ namespace LorvaTix.BaseClass
                 };
 
             // Marks a device call in progress; callers of the partial class read this flag.
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.ReadDeviceInfoAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
 
             return new ReturnResult<StructDeviceInfo>
             {

@@ -32,9 +32,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadSingleStandardAsync(index);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             // A success code gives an empty message; any other code gives the operation's own
             // failure text.
@@ -60,9 +60,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadSingleSampleAsync(standardIndex, sampleIndex);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("读取试样失败");
@@ -86,9 +86,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadStandardizeCoefficientAsync<T>();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("读取定标系数失败");
@@ -109,9 +109,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadStandardizeRawDataAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("读取原始数据失败");
@@ -132,9 +132,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadStandardsCountAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             // On failure Result still carries whatever count the device returned, so check Success
             // before using it.
@@ -158,9 +158,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadSamplesCountAsync(standardIndex);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message =
                 GetCodeErrorMessage((int) reData.ErrorCode) ?? MultiLanguage.ToMultiLanguage("读取试样条数失败");
@@ -182,9 +182,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendCalibrationAsync((Glossmeter.Enums.EnumCalibrationType)calibrationType);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             // Calibration returns no data, only success and a message.
             reResult.Message =
@@ -205,9 +205,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendMeasureAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("测量失败");
@@ -230,9 +230,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendStandardizeCoefficientAsync(content);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("下载定标系数失败");
@@ -252,10 +252,10 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             // Despite the summary, this performs a measurement and returns its result.
             var reData = await Device.Gloss.SendStandardizeMeasureAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("测量失败");
@@ -277,11 +277,11 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             // These delete calls return a bare bool with no error code, so the message is null on
             // success rather than empty.
             var ret = await Device.Gloss.SendDelSingleStandardAsync(index);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = ret;
             reResult.Message = ret ? null : MultiLanguage.ToMultiLanguage("删除失败");
             return reResult;
@@ -291,7 +291,7 @@ namespace LorvaTix.BaseClass
         /// 删除所有标样
         /// </summary>
         /// <returns></returns>
-        public static async Task<ReturnResult> GlossSendDelAllStandardAsyc()
+        public static async Task<ReturnResult> GlossSendDelAllStandardAsync()
         {
             var reResult = new ReturnResult();
             if (!IsConnected)
@@ -300,9 +300,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var ret = await Device.Gloss.SendDelAllStandardAsyc();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = ret;
             reResult.Message = ret ? null : MultiLanguage.ToMultiLanguage("删除失败");
             return reResult;
@@ -321,9 +321,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadSelfDataCountAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("读取定标数据条数失败");
@@ -345,9 +345,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadSingleSelfDataAsync(index);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("读取定标数据失败");
@@ -369,9 +369,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendDelSelfDataAsync(index);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("删除失败");
@@ -392,9 +392,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendSelfDataAsync(data);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message =
                 GetCodeErrorMessage((int) reData.ErrorCode) ?? MultiLanguage.ToMultiLanguage("下载失败");
@@ -414,9 +414,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendSelfMeasureAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("测量失败");
@@ -437,9 +437,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.ReadStandardBoardDataAsync();
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message = GetCodeErrorMessage((int) reData.ErrorCode) ??
                                MultiLanguage.ToMultiLanguage("读取标准值失败");
@@ -461,9 +461,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendStandardBoardDataAsync(data);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             reResult.Message =
                 GetCodeErrorMessage((int) reData.ErrorCode) ?? MultiLanguage.ToMultiLanguage("下载失败");
@@ -484,9 +484,9 @@ namespace LorvaTix.BaseClass
                 return reResult;
             }
 
-            ExecutionStatus = 1;
+            ExecutionStatus = (int)EnumExecutionStatus.Busy;
             var reData = await Device.Gloss.SendNewStandardAsync(data);
-            ExecutionStatus = 0;
+            ExecutionStatus = (int)EnumExecutionStatus.Open;
             reResult.Success = reData.Success;
             // These two codes get specific messages; ExceedNameMax is reported to the user as a
             // duplicate name.

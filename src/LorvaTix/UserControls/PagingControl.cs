@@ -123,8 +123,7 @@ namespace LorvaTix.UserControls
             seCurPage.Value = PageInfo.CurPageIndex;
             // Handlers receive the shared PageInfo itself, already holding the new page and row
             // range.
-            if (PageChangedEvent != null)
-                PageChangedEvent(this, new PageInfoArgs(PageInfo));
+            PageChangedEvent?.Invoke(this, new PageInfoArgs(PageInfo));
 
             // Runs after the handlers, so any TotalCount they set is reflected in whether Next
             // stays enabled.
@@ -133,15 +132,13 @@ namespace LorvaTix.UserControls
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            int pageIndex = CalcPageIndex() + 1;
-            SkipPage(pageIndex);
+            SkipPage(CalcPageIndex() + 1);
         }
 
         private void btnPreview_Click(object sender, EventArgs e)
         {
             // From page 1 this yields 0, which SkipPage turns back into 1.
-            int pageIndex = CalcPageIndex() - 1;
-            SkipPage(pageIndex);
+            SkipPage(CalcPageIndex() - 1);
         }
 
         /// <summary>

@@ -120,10 +120,7 @@ namespace LorvaTix.UserControls
             this.PageInfo.EndRowIndex = this.PageInfo.PageSize * this.PageInfo.CurPageIndex;
             // The range is set before the event, so the host's handler reads the new Begin and
             // End; the buttons update after the handler returns.
-            if (PageChangedEvent != null)
-            {
-                PageChangedEvent(this, new PageInfoArgs(PageInfo));
-            }
+            PageChangedEvent?.Invoke(this, new PageInfoArgs(PageInfo));
             this.UpdateButtonStatus();
         }
 
@@ -132,15 +129,13 @@ namespace LorvaTix.UserControls
         /// <param name="e"></param>
         private void btnNext_Click(object sender, EventArgs e)
         {
-            int nextPageIndex = CalcPageIndex() + 1;
-            SkipPage(nextPageIndex);
+            SkipPage(CalcPageIndex() + 1);
         }
 
         /// <summary>   上一页   </summary>
         private void btnPreview_Click(object sender, EventArgs e)
         {
-            int previewIndex = CalcPageIndex() - 1;
-            SkipPage(previewIndex);
+            SkipPage(CalcPageIndex() - 1);
         }
 
         /// <summary>   更新按钮状态  </summary>
@@ -149,7 +144,7 @@ namespace LorvaTix.UserControls
             // With PageCount 0 or 1, both buttons end up disabled. Focus goes to Previous if it is
             // enabled, otherwise to Next, so keyboard use stays on the bar.
             this.btnPreview.Enabled = this.PageInfo.CurPageIndex > 1;
-            this.btnNext.Enabled = this.PageInfo.CurPageIndex < this.PageInfo.PageCount ? true : false;
+            this.btnNext.Enabled = this.PageInfo.CurPageIndex < this.PageInfo.PageCount;
 
             if (this.btnPreview.Enabled)
             {

@@ -31,8 +31,7 @@ namespace LorvaTix.BaseClass.Device
             {
                 // If none of the four settings came back with a value there is nothing new to
                 // store, so the cached and on-disk feature stay as they are.
-                var setting = queries.Exists(i => !string.IsNullOrEmpty(i.value));
-                if (!setting)
+                if (!queries.Exists(i => !string.IsNullOrEmpty(i.value)))
                 {
                     return null;
                 }
@@ -133,8 +132,8 @@ namespace LorvaTix.BaseClass.Device
                     {
                         // Each file is decrypted with the same key used when saving; a bad file is
                         // logged and skipped, and the rest still load.
-                        var Txt = EncryptHelper.AesDecrypt(File.ReadAllText(file), key);
-                        Feature feature = XmlTool.Deserialize<Feature>(Txt);
+                        var xml = EncryptHelper.AesDecrypt(File.ReadAllText(file), key);
+                        Feature feature = XmlTool.Deserialize<Feature>(xml);
                         if (feature == null)
                             continue;
                         // Several files may hold the same device code; the first one found is kept

@@ -23,10 +23,10 @@ namespace LorvaTix.BaseClass.ToolClass
 
             if (form != null)
             {
-                System.ComponentModel.ComponentResourceManager form_resources = new System.ComponentModel.ComponentResourceManager(form.GetType());
-                form_resources.ApplyResources(form, "$this");
+                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(form.GetType());
+                resources.ApplyResources(form, "$this");
 
-                AppLang(form, form_resources);
+                AppLang(form, resources);
             }
         }
 
@@ -63,10 +63,9 @@ namespace LorvaTix.BaseClass.ToolClass
             {
                 resources.ApplyResources(item, item.Name);
 
-                System.Windows.Forms.ToolStripMenuItem menuItem = item;
-                if (menuItem.DropDownItems.Count > 0)
+                if (item.DropDownItems.Count > 0)
                 {
-                    foreach (System.Windows.Forms.ToolStripItem childItem in menuItem.DropDownItems)
+                    foreach (System.Windows.Forms.ToolStripItem childItem in item.DropDownItems)
                     {
                         AppLang(childItem as System.Windows.Forms.ToolStripMenuItem, resources);
                     }

@@ -74,8 +74,7 @@ namespace DevExpress.XtraEditors
             // EditValue takes the whole VListItem, not the raw value, so the selected item matches
             // an entry in Items. When nothing matches, FirstOrDefault yields null and the
             // selection is cleared.
-            VListItem onList = col.Cast<VListItem>().FirstOrDefault(i => object.Equals(i.Value, value));
-            combo.EditValue = onList;
+            combo.EditValue = col.Cast<VListItem>().FirstOrDefault(i => object.Equals(i.Value, value));
         }
 
         public static object GetSelectedValue(this ComboBoxEdit combo)
