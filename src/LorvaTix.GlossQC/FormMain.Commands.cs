@@ -117,11 +117,11 @@ namespace LorvaTix.GlossQC
                 // The report prints exactly the rows currently bound to the sample grid, which are
                 // the samples of the current standard. Nothing is printed when no standard is
                 // current.
-                List<ViewMeasureData> Data = this.gridViewSample.DataSource as List<ViewMeasureData>;
+                List<ViewMeasureData> samples = this.gridViewSample.DataSource as List<ViewMeasureData>;
                 // Chart index 0 means the curve chart. Any other index prints the report without
                 // the curve.
                 bool isCurve = this.cboChartType.SelectedIndex == 0;
-                XtraReportAllTest report = new XtraReportAllTest(Data, isCurve);
+                XtraReportAllTest report = new XtraReportAllTest(samples, isCurve);
                 report.ShowPreviewDialog();
             }
 
@@ -245,12 +245,8 @@ namespace LorvaTix.GlossQC
             {
                 // A new standard's name must be unique among standards only. Sample names, and
                 // standard names in any other sense, are not checked here.
-                bool value = this.MeasureDataList.Exists(i => i.DataType == EnumMeasureDataType.Standard && i.Name == name);
-                Action<bool> validationResult = form.ValidationResult;
-                if (validationResult != null)
-                {
-                    validationResult(value);
-                }
+                bool nameExists = this.MeasureDataList.Exists(i => i.DataType == EnumMeasureDataType.Standard && i.Name == name);
+                form.ValidationResult?.Invoke(nameExists);
             };
             if (FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false) == DialogResult.OK)
             {
@@ -404,12 +400,12 @@ namespace LorvaTix.GlossQC
         /// </summary>
         private async void Send_DownloadDataCmd(List<StructGlossStandard> structGlosses)
         {
-            foreach (StructGlossStandard Ssg_Standard in structGlosses)
+            foreach (StructGlossStandard standard in structGlosses)
             {
-                ReturnResult rr = await DeviceConnectionHelper.GlossSendNewStandardAsync(Ssg_Standard);
-                if (!rr.Success)
+                ReturnResult result = await DeviceConnectionHelper.GlossSendNewStandardAsync(standard);
+                if (!result.Success)
                 {
-                    FormShowHelper.ShowMessage(rr.Message, null, null, MessageBoxIcon.None);
+                    FormShowHelper.ShowMessage(result.Message, null, null, MessageBoxIcon.None);
                     return;
                 }
 
@@ -426,16 +422,12 @@ namespace LorvaTix.GlossQC
                 ViewMeasureData standard = this.gridViewStandard.GetRow(this.gridViewStandard.FocusedRowHandle) as ViewMeasureData;
                 FormMeasureName form = new FormMeasureName(3, standard.Uid, standard.Name, standard.Remark);
 
-                form.ValidationData = (string uid, string name) =>
+                form.ValidationData = (uid, name) =>
                 {
                     // A name clashes only with another entry in the same group. The entry being
                     // renamed is excluded by uid, so keeping its current name is allowed.
-                    bool value = this.MeasureDataList.Exists(i => i.GroupUid == standard.GroupUid && i.Uid != uid && i.Name == name);
-                    Action<bool> validationResult = form.ValidationResult;
-                    if (validationResult != null)
-                    {
-                        validationResult(value);
-                    }
+                    bool nameExists = this.MeasureDataList.Exists(i => i.GroupUid == standard.GroupUid && i.Uid != uid && i.Name == name);
+                    form.ValidationResult?.Invoke(nameExists);
                 };
                 if (DialogResult.OK == FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false))
                 {
@@ -460,14 +452,10 @@ namespace LorvaTix.GlossQC
             {
                 ViewMeasureData sample = this.gridViewSample.GetRow(this.gridViewSample.FocusedRowHandle) as ViewMeasureData;
                 FormMeasureName form = new FormMeasureName(4, sample.Uid, sample.Name, sample.Remark);
-                form.ValidationData = (string uid, string name) =>
+                form.ValidationData = (uid, name) =>
                 {
-                    bool value = this.MeasureDataList.Exists(i => i.GroupUid == sample.GroupUid && i.Uid != uid && i.Name == name);
-                    Action<bool> validationResult = form.ValidationResult;
-                    if (validationResult != null)
-                    {
-                        validationResult(value);
-                    }
+                    bool nameExists = this.MeasureDataList.Exists(i => i.GroupUid == sample.GroupUid && i.Uid != uid && i.Name == name);
+                    form.ValidationResult?.Invoke(nameExists);
                 };
                 if (DialogResult.OK == FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog, null, null, null, false, false))
                 {
@@ -629,8 +617,8 @@ namespace LorvaTix.GlossQC
             }
             for (int j = 0; j < this.gridViewStandard.RowCount; j++)
             {
-                ViewMeasureData tempData = (ViewMeasureData)this.gridViewStandard.GetRow(j);
-                if (tempData.Uid == standardId)
+                ViewMeasureData rowData = (ViewMeasureData)this.gridViewStandard.GetRow(j);
+                if (rowData.Uid == standardId)
                 {
                     this.gridViewStandard.FocusedRowHandle = j;
                     this.gridViewStandard.SelectRow(j);

@@ -87,8 +87,8 @@ namespace LorvaTix.GlossQC
             List<ColumnInfo> ColumnList = new List<ColumnInfo>();
             for (int i = 0; i < gridViewSample.Columns.Count; i++)
             {
-                var mm = GlobalSettings.QCDeviceSetting.ViewColumns.Find(k => k.Code == gridViewSample.Columns[i].FieldName);
-                if (mm != null) ColumnList.Add(mm);
+                var viewColumn = GlobalSettings.QCDeviceSetting.ViewColumns.Find(k => k.Code == gridViewSample.Columns[i].FieldName);
+                if (viewColumn != null) ColumnList.Add(viewColumn);
             }
             string res = dataHandler.FileSave(FilePath, MeasureDataList, SaveAs, ColumnList, IsShowTips);
             // A null result means the save did not produce a path, for example when it was
@@ -175,7 +175,7 @@ namespace LorvaTix.GlossQC
                 if (currentStandard != null)
                 {
                     sampleList.Add(currentStandard);
-                    sampleList.AddRange(MeasureDataList.FindAll(i => i.DataType == EnumMeasureDataType.Sample && i.GroupUid == (currentStandard as MeasureData).GroupUid).OrderBy(k => k.Index));
+                    sampleList.AddRange(MeasureDataList.FindAll(i => i.DataType == EnumMeasureDataType.Sample && i.GroupUid == currentStandard.GroupUid).OrderBy(k => k.Index));
                 }
                 gridViewSample.OptionsSelection.MultiSelectMode = GridMultiSelectMode.RowSelect;
                 gridControlSample.DataSource = sampleList;
@@ -221,9 +221,9 @@ namespace LorvaTix.GlossQC
         /// <param name="pageIndex">页码</param>
         private void RefreshGlossCurve(int pageIndex = 0)
         {
-            // While chartCancelrigger is set, all chart redraws are suppressed, including the ones
+            // While chartCancelTrigger is set, all chart redraws are suppressed, including the ones
             // triggered by adding a measurement.
-            if (chartCancelrigger) return;
+            if (chartCancelTrigger) return;
             Invoke(new Action(() =>
             {
                 if (chartCurve.Series.Count > 0)
@@ -238,25 +238,25 @@ namespace LorvaTix.GlossQC
                 }
                 bool IsGloss = cboChartType.SelectedIndex == 0;
                 string GlossTypeName = IsGloss ? MultiLanguage.ToMultiLanguage("光泽度") : MultiLanguage.ToMultiLanguage("光泽度差值");
-                int SeriesCount = GlobalSettings.ApplySetting.CurveSeriesPointCount;
+                int pointsPerPage = GlobalSettings.ApplySetting.CurveSeriesPointCount;
                 // Page numbers start at 1: with 10 points per page, page 2 covers items 11 to 20.
                 // Page 0 is not a real page; it asks for the last page.
-                int CurStart = SeriesCount * (pageIndex - 1) + 1;
-                int CurEnd = SeriesCount * pageIndex;
+                int CurStart = pointsPerPage * (pageIndex - 1) + 1;
+                int CurEnd = pointsPerPage * pageIndex;
                 int DataIndex = 0;
                 //总数
                 int count = IsGloss ? curves.Count + 1 : curves.Count;
                 //共几页
-                int countpage = (int)Math.Ceiling(count * 1f / SeriesCount);
-                // The last page, and the default page 0, show the final SeriesCount items instead
+                int pageCount = (int)Math.Ceiling(count * 1f / pointsPerPage);
+                // The last page, and the default page 0, show the final pointsPerPage items instead
                 // of a partial remainder. With 23 items at 10 per page this shows items 14 to 23.
-                // With fewer items than SeriesCount, CurStart drops to zero or below, so every
+                // With fewer items than pointsPerPage, CurStart drops to zero or below, so every
                 // item is shown.
-                if (pageIndex == 0 || pageIndex == countpage)
+                if (pageIndex == 0 || pageIndex == pageCount)
                 {
-                    CurStart = count - SeriesCount + 1;
+                    CurStart = count - pointsPerPage + 1;
                     CurEnd = count;
-                    pageIndex = countpage;
+                    pageIndex = pageCount;
                 }
 
                 //20数据
@@ -324,7 +324,7 @@ namespace LorvaTix.GlossQC
 
                 // CurPageIndex is written back after the final-page adjustment, so a request for
                 // page 0 shows the real last page number.
-                pagingControlMin1.PageInfo = new UserControls.PagingConfig() { PageSize = SeriesCount, CurPageIndex = pageIndex, BeginRowIndex = 1, TotalCount = count };
+                pagingControlMin1.PageInfo = new UserControls.PagingConfig() { PageSize = pointsPerPage, CurPageIndex = pageIndex, BeginRowIndex = 1, TotalCount = count };
                 pagingControlMin1.RefreshPageInfo();
             }));
         }
@@ -621,10 +621,9 @@ namespace LorvaTix.GlossQC
                 {
                     string groupUid = currentStandard == null ? "" : currentStandard.GroupUid;
                     // The check looks for a duplicate name inside the current standard's group,
-                    // excluding the record being edited. Despite its name, IsUnique is true when a
-                    // duplicate exists.
-                    var IsUnique = MeasureDataList.Exists(i => i.GroupUid == groupUid && i.Uid != uid && i.Name == name);
-                    form.ValidationResult?.Invoke(IsUnique);
+                    // excluding the record being edited. nameExists is true when a duplicate exists.
+                    var nameExists = MeasureDataList.Exists(i => i.GroupUid == groupUid && i.Uid != uid && i.Name == name);
+                    form.ValidationResult?.Invoke(nameExists);
                 });
 
                 if (FormShowHelper.ShowDialog(form, FormBorderStyle.FixedDialog) != DialogResult.OK)

@@ -144,7 +144,7 @@ namespace LorvaTix.GlossQC
         {
             // Enter starts a standard measurement only while the mouse is over the standard grid;
             // the flag is set on MouseEnter and cleared on MouseLeave.
-            if (gridViewStandard.Focus() && GetFoceStandard && e.KeyCode == Keys.Return)
+            if (gridViewStandard.Focus() && isMouseOverStandardGrid && e.KeyCode == Keys.Return)
             {
                 ToolMeasureStandard_ItemClick(null, null);
             }
@@ -152,30 +152,30 @@ namespace LorvaTix.GlossQC
 
         private void gridViewStandard_MouseLeave(object sender, EventArgs e)
         {
-            GetFoceStandard = false;
+            isMouseOverStandardGrid = false;
         }
 
         private void gridViewStandard_MouseEnter(object sender, EventArgs e)
         {
-            GetFoceStandard = true;
+            isMouseOverStandardGrid = true;
         }
 
 
         private void gridViewSample_MouseEnter(object sender, EventArgs e)
         {
-            GetFoceSimple = true;
+            isMouseOverSampleGrid = true;
         }
 
         private void gridViewSample_MouseLeave(object sender, EventArgs e)
         {
-            GetFoceSimple = false;
+            isMouseOverSampleGrid = false;
         }
 
         private void gridViewSample_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter starts a sample measurement only while the mouse is over the sample grid, as
-            // tracked by GetFoceSimple.
-            if (gridViewSample.Focus() && GetFoceSimple && e.KeyCode == Keys.Return)
+            // tracked by isMouseOverSampleGrid.
+            if (gridViewSample.Focus() && isMouseOverSampleGrid && e.KeyCode == Keys.Return)
             {
                 ToolMeasureSample_ItemClick(null, null);
             }

@@ -41,9 +41,9 @@ namespace LorvaTix.GlossQC
         ContinuousMeasure Continuous_Measure = new ContinuousMeasure();
         GlossDataHandler dataHandler = new GlossDataHandler();
         private List<ProjectItem> ProjectItems = new List<ProjectItem>();
-        private bool chartCancelrigger;
-        bool GetFoceStandard;
-        bool GetFoceSimple;
+        private bool chartCancelTrigger;
+        bool isMouseOverStandardGrid;
+        bool isMouseOverSampleGrid;
 
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.Docking.DockManager dockManagerMain;
@@ -190,8 +190,8 @@ namespace LorvaTix.GlossQC
             // progress while the schema is brought up to date. It is closed only after
             // InitializeComponent has finished.
             FormShowHelper.ShowScreenLoadingForm(MultiLanguage.ToMultiLanguage("启动中") + "...", 60, false);
-            DbSetting create = new DbSetting();
-            create.RefreshDatabase();
+            DbSetting dbSetting = new DbSetting();
+            dbSetting.RefreshDatabase();
             InitializeComponent();
             FormShowHelper.CloseLoadingForm();
         }
@@ -267,14 +267,14 @@ namespace LorvaTix.GlossQC
 
         private void InitControl()
         {
-            // chartCancelrigger is raised while the combo box is filled, so setting SelectedIndex
+            // chartCancelTrigger is raised while the combo box is filled, so setting SelectedIndex
             // does not redraw the chart before the form is ready.
-            this.chartCancelrigger = true;
+            this.chartCancelTrigger = true;
             this.cboChartType.Properties.Items.Clear();
             this.cboChartType.Properties.Items.Add(MultiLanguage.ToMultiLanguage("绝对值"));
             this.cboChartType.Properties.Items.Add(MultiLanguage.ToMultiLanguage("差值"));
             this.cboChartType.SelectedIndex = 0;
-            this.chartCancelrigger = false;
+            this.chartCancelTrigger = false;
         }
 
         private void InitMenuLanguage()
@@ -335,13 +335,13 @@ namespace LorvaTix.GlossQC
             MenuWindows.ClearLinks();
             foreach (var item in menus.Where(m => m.ParentId == "MenuWindows" && m.Level == 2))
             {
-                // noId is declared inside the loop, so every item gets Id 1000.
-                int noId = 1000;
+                // itemId is declared inside the loop, so every item gets Id 1000.
+                int itemId = 1000;
                 var thirdItem = new BarCheckItem()
                 {
                     Caption = item.Caption,
                     Name = item.Code,
-                    Id = noId++,
+                    Id = itemId++,
                 };
 
                 if (!string.IsNullOrEmpty(item.FormName))
@@ -395,12 +395,12 @@ namespace LorvaTix.GlossQC
             }
         }
 
-        private void ShowDockPanel(object control, bool visable)
+        private void ShowDockPanel(object control, bool visible)
         {
             if (control is DockPanel)
             {
                 var dockPanel = control as DockPanel;
-                if (visable)
+                if (visible)
                 {
                     // Show is called only for panels that are not visible, and Hidden is set only
                     // on visible ones. Repeated toggles then do not reshow or move panels.
@@ -516,12 +516,12 @@ namespace LorvaTix.GlossQC
             {
                 // The flag blocks chart redraws while three check boxes change at once. Each check
                 // box is visible and checked only if the current device measures that angle.
-                chartCancelrigger = true;
+                chartCancelTrigger = true;
                 var measureAngles = GlobalSettings.GetCurrentDeviceMeasureAngles(true);
                 this.cboGloss20.Visible = cboGloss20.Checked = measureAngles.Contains(EnumMeasureAngle.Angle_20);
                 this.cboGloss60.Visible = cboGloss60.Checked = measureAngles.Contains(EnumMeasureAngle.Angle_60);
                 this.cboGloss85.Visible = cboGloss85.Checked = measureAngles.Contains(EnumMeasureAngle.Angle_85);
-                chartCancelrigger = false;
+                chartCancelTrigger = false;
             }));
         }
 

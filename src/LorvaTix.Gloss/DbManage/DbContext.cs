@@ -22,8 +22,8 @@ namespace LorvaTix.Gloss.DbManage
         /// </summary>
         public DbContext(ISqlSugarClient context = null) : base(context)
         {
-            var aa = Db.ContextID;
-            var bb = Db.CurrentConnectionConfig.ConnectionString;
+            _ = Db.ContextID;
+            _ = Db.CurrentConnectionConfig.ConnectionString;
             // Rebinding Context makes the inherited SimpleClient methods such as InsertRange use
             // the shared scope.
             Context = Db;

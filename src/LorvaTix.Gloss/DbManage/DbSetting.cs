@@ -34,15 +34,15 @@ namespace LorvaTix.Gloss.DbManage
             {
                 // For SQLite this creates the database file if it is missing.
                 Db.DbMaintenance.CreateDatabase();
-                List<string> modular_tables = new List<string>() { "TGlossData" };
+                List<string> tableNames = new List<string>() { "TGlossData" };
                 // Table entity types are loaded by reflection from LorvaTix.Models.dll in the
                 // startup folder, so a missing file makes this step throw.
-                var databases = Assembly.LoadFrom(Path.Combine(Application.StartupPath, "LorvaTix.Models.dll")).GetTypes().Where(i => i.FullName.Contains("LorvaTix.Models.Tables.")).ToArray();
-                // Only types whose name is in modular_tables are created; a new table class must
+                var tableTypes = Assembly.LoadFrom(Path.Combine(Application.StartupPath, "LorvaTix.Models.dll")).GetTypes().Where(i => i.FullName.Contains("LorvaTix.Models.Tables.")).ToArray();
+                // Only types whose name is in tableNames are created; a new table class must
                 // be added to that list.
-                databases = databases.Where(i => modular_tables.Exists(n => n.Equals(i.Name))).ToArray();
+                tableTypes = tableTypes.Where(i => tableNames.Exists(n => n.Equals(i.Name))).ToArray();
                 // String columns without an explicit length are created as length 200.
-                Db.CodeFirst.SetStringDefaultLength(200).InitTables(databases);
+                Db.CodeFirst.SetStringDefaultLength(200).InitTables(tableTypes);
             }
             catch (Exception e)
             {

@@ -88,22 +88,22 @@ namespace LorvaTix.GlossQC.AppCode
             // Standards are grouped by GroupUid and only the first of each group is kept. Samples
             // attach to a group by GroupUid, and samples with no matching standard are dropped
             // from the result.
-            var stads = measureStandards.GroupBy(p => p.GroupUid);
+            var standardGroups = measureStandards.GroupBy(p => p.GroupUid);
             int index = 0;
-            foreach (var group in stads)
+            foreach (var group in standardGroups)
             {
                 var standard = new ViewMeasureData(group.First());
                 // Standards are numbered from 1 across the whole list, and sample numbering
                 // restarts at 1 under each standard.
                 standard.Index = ++index;
                 viewMeasures.Add(standard);
-                int index_std = 0;
+                int sampleIndex = 0;
                 List<MeasureData> measures = measureDatas.FindAll(i => i.DataType == EnumMeasureDataType.Sample && i.GroupUid == standard.GroupUid);
                 foreach (var sample in measures)
                 {
                     var viewSample = new ViewMeasureData(sample);
 
-                    viewSample.Index = ++index_std;
+                    viewSample.Index = ++sampleIndex;
                     SetSampleDGloss(standard, viewSample);
                     viewMeasures.Add(viewSample);
                 }
@@ -244,8 +244,8 @@ namespace LorvaTix.GlossQC.AppCode
             {
                 return;
             }
-            var stds = measureStandards.GroupBy(p => p.GroupUid);
-            foreach (var group in stds)
+            var standardGroups = measureStandards.GroupBy(p => p.GroupUid);
+            foreach (var group in standardGroups)
             {
                 var standard = group.First();
                 // Standards are the reference, so their own difference and pass fields are
@@ -530,7 +530,7 @@ namespace LorvaTix.GlossQC.AppCode
             {
                 var lines = File.ReadAllLines(fileName);
 
-                int getProgress = 1;
+                int progress = 1;
                 // Files written by SaveHpgFile are exactly two lines: the Base64 JSON array, then
                 // "1". Anything else is parsed as the legacy binary format.
                 if (lines.Length == 2 && lines[1] == "1")
@@ -556,8 +556,8 @@ namespace LorvaTix.GlossQC.AppCode
                         datalist.Add(measure);
                         // The progress value is capped at 99, so the progress bar never reports
                         // completion while reading.
-                        ProgressForm.UpdateProgress(getProgress < 100 ? getProgress : 99, $"{MultiLanguage.ToMultiLanguage("读取文件中")}...");
-                        getProgress += 1;
+                        ProgressForm.UpdateProgress(progress < 100 ? progress : 99, $"{MultiLanguage.ToMultiLanguage("读取文件中")}...");
+                        progress += 1;
                     }
                 }
                 else
@@ -565,10 +565,10 @@ namespace LorvaTix.GlossQC.AppCode
                     // Legacy binary branch: the file must be a non-empty multiple of 256 bytes and
                     // begin with a 16-byte version text starting with "v8"; any other content, or
                     // an out-of-range read, returns the file error text through the catch.
-                    FileStream afile = new FileStream(fileName, FileMode.Open, FileAccess.Read);
-                    byte[] bytes = new byte[afile.Length];
-                    afile.Read(bytes, 0, bytes.Length);
-                    afile.Close();
+                    FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
+                    byte[] bytes = new byte[fileStream.Length];
+                    fileStream.Read(bytes, 0, bytes.Length);
+                    fileStream.Close();
                     if (bytes.Length == 0 || bytes.Length % 256 != 0)
                     {
                         return MultiLanguage.ToMultiLanguage("文件错误");
@@ -583,9 +583,9 @@ namespace LorvaTix.GlossQC.AppCode
                     }
                     ver = ver.ToLower();
 
-                    int index = 0;
-                    int t_num = 0;
-                    int num = 0;
+                    int offset = 0;
+                    int standardCount = 0;
+                    int sampleCount = 0;
 
                     string encoding = PDevice.GetDeviceEncoding();
                     if (ver.StartsWith("v8"))
@@ -593,39 +593,39 @@ namespace LorvaTix.GlossQC.AppCode
                         // Byte 23 of the header block gives the number of standards, so at most
                         // 255 groups can be read; the records begin after the first 256-byte
                         // block.
-                        t_num = bytes[23];//标样组数
-                        index = 256;
-                        for (int i = 0; i < t_num; i++)
+                        standardCount = bytes[23];//标样组数
+                        offset = 256;
+                        for (int i = 0; i < standardCount; i++)
                         {
                             // Each standard record skips 4 bytes, reads a 4-byte big-endian sample
                             // count, then skips 24 + 1 bytes before the 7-byte name.
-                            index += 4;
+                            offset += 4;
                             // The count is big-endian here, while the floats and times below are
                             // read with BitConverter, which follows the machine's byte order
                             // (little-endian on Windows).
-                            num = (bytes[index] << 24) + (bytes[index + 1] << 16) + (bytes[index + 2] << 8) + bytes[index + 3];//试样组数
-                            index += 4;
-                            index += 24;
-                            index += 1;
+                            sampleCount = (bytes[offset] << 24) + (bytes[offset + 1] << 16) + (bytes[offset + 2] << 8) + bytes[offset + 3];//试样组数
+                            offset += 4;
+                            offset += 24;
+                            offset += 1;
 
                             tmp = new byte[7];
-                            Array.Copy(bytes, index, tmp, 0, tmp.Length);
+                            Array.Copy(bytes, offset, tmp, 0, tmp.Length);
                             string name = StringTool.Bytes2String(tmp, encoding);
-                            index += 7;
+                            offset += 7;
                             // The three floats are stored as 20°, 60° and 85° gloss, in that
                             // order, followed by one tolerance float and a 4-byte time, then 4
                             // skipped bytes.
-                            float L = BitConverter.ToSingle(bytes, index);
-                            index += 4;
-                            float W = BitConverter.ToSingle(bytes, index);
-                            index += 4;
-                            float H = BitConverter.ToSingle(bytes, index);
-                            index += 4;
-                            float tolerance = BitConverter.ToSingle(bytes, index);
-                            index += 4;
-                            DateTime dt = StringTool.ConvertIntDateTime(BitConverter.ToUInt32(bytes, index));
-                            index += 4;
-                            index += 4;
+                            float gloss20 = BitConverter.ToSingle(bytes, offset);
+                            offset += 4;
+                            float gloss60 = BitConverter.ToSingle(bytes, offset);
+                            offset += 4;
+                            float gloss85 = BitConverter.ToSingle(bytes, offset);
+                            offset += 4;
+                            float tolerance = BitConverter.ToSingle(bytes, offset);
+                            offset += 4;
+                            DateTime createTime = StringTool.ConvertIntDateTime(BitConverter.ToUInt32(bytes, offset));
+                            offset += 4;
+                            offset += 4;
 
                             MeasureData standard = new MeasureData
                             {
@@ -635,38 +635,38 @@ namespace LorvaTix.GlossQC.AppCode
                                 GroupUid = Guid.NewGuid().ToString(),
                                 Name = name,
                                 Remark = null,
-                                CreateTime = dt,
-                                Gloss_20 = L,
-                                Gloss_60 = W,
-                                Gloss_85 = H,
+                                CreateTime = createTime,
+                                Gloss_20 = gloss20,
+                                Gloss_60 = gloss60,
+                                Gloss_85 = gloss85,
                                 ToleranceInfo = ToleranceToInfo(tolerance)
                             };
                             datalist.Add(standard);
-                            getProgress += 1;
-                            ProgressForm.UpdateProgress(getProgress < 100 ? getProgress : 99, $"{MultiLanguage.ToMultiLanguage("读取文件中")}...");
+                            progress += 1;
+                            ProgressForm.UpdateProgress(progress < 100 ? progress : 99, $"{MultiLanguage.ToMultiLanguage("读取文件中")}...");
 
 
-                            if (num > 0)
+                            if (sampleCount > 0)
                             {
-                                for (int j = 0; j < num; j++)
+                                for (int j = 0; j < sampleCount; j++)
                                 {
                                     // Each sample record is 1 + 7 + 4 + 4 + 4 + 4 + 8 = 32 bytes;
                                     // the padding arithmetic below depends on that size.
-                                    index += 1;
+                                    offset += 1;
 
                                     tmp = new byte[7];
-                                    Array.Copy(bytes, index, tmp, 0, tmp.Length);
+                                    Array.Copy(bytes, offset, tmp, 0, tmp.Length);
                                     name = StringTool.Bytes2String(tmp, encoding);
-                                    index += 7;
-                                    L = BitConverter.ToSingle(bytes, index);
-                                    index += 4;
-                                    W = BitConverter.ToSingle(bytes, index);
-                                    index += 4;
-                                    H = BitConverter.ToSingle(bytes, index);
-                                    index += 4;
-                                    dt = StringTool.ConvertIntDateTime(BitConverter.ToUInt32(bytes, index));
-                                    index += 4;
-                                    index += 8;
+                                    offset += 7;
+                                    gloss20 = BitConverter.ToSingle(bytes, offset);
+                                    offset += 4;
+                                    gloss60 = BitConverter.ToSingle(bytes, offset);
+                                    offset += 4;
+                                    gloss85 = BitConverter.ToSingle(bytes, offset);
+                                    offset += 4;
+                                    createTime = StringTool.ConvertIntDateTime(BitConverter.ToUInt32(bytes, offset));
+                                    offset += 4;
+                                    offset += 8;
 
                                     MeasureData sample = new MeasureData
                                     {
@@ -676,35 +676,35 @@ namespace LorvaTix.GlossQC.AppCode
                                         GroupUid = standard.GroupUid,
                                         Name = name,
                                         Remark = null,
-                                        CreateTime = dt,
-                                        Gloss_20 = L,
-                                        Gloss_60 = W,
-                                        Gloss_85 = H,
+                                        CreateTime = createTime,
+                                        Gloss_20 = gloss20,
+                                        Gloss_60 = gloss60,
+                                        Gloss_85 = gloss85,
                                         ToleranceInfo = null
                                     };
                                     datalist.Add(sample);
-                                    getProgress += 1;
-                                    ProgressForm.UpdateProgress(getProgress < 100 ? getProgress : 99, $"{MultiLanguage.ToMultiLanguage("读取文件中")}...");
+                                    progress += 1;
+                                    ProgressForm.UpdateProgress(progress < 100 ? progress : 99, $"{MultiLanguage.ToMultiLanguage("读取文件中")}...");
                                 }
                                 // Sample slots are reserved in fixed blocks: 6 slots first, then
                                 // groups of 8. With 3 samples, 3 empty slots (96 bytes) are
                                 // skipped. With 9 samples, 3 of the next 8 are used and 5 empty
                                 // slots (160 bytes) are skipped. With exactly 6 or 14 samples,
                                 // nothing is skipped.
-                                if (num < 6)
+                                if (sampleCount < 6)
                                 {
-                                    index += 32 * (6 - num);
+                                    offset += 32 * (6 - sampleCount);
                                 }
-                                else if (num > 6 && (num - 6) % 8 != 0)
+                                else if (sampleCount > 6 && (sampleCount - 6) % 8 != 0)
                                 {
-                                    index += 32 * (8 - (num - 6) % 8);
+                                    offset += 32 * (8 - (sampleCount - 6) % 8);
                                 }
                             }
                             else
                             {
                                 // A standard with no samples still occupies the first 6 empty
                                 // sample slots.
-                                index += 32 * 6;
+                                offset += 32 * 6;
                             }
                         }
                     }
@@ -724,7 +724,7 @@ namespace LorvaTix.GlossQC.AppCode
         public string SaveExcelFile(List<ColumnInfo> columns, List<ViewMeasureData> measureDataList, string fileName)
         {
             //开始输出
-            var us = new System.Globalization.CultureInfo("en-US");
+            var enUsCulture = new System.Globalization.CultureInfo("en-US");
             try
             {
                 //output fixd cols
@@ -745,17 +745,17 @@ namespace LorvaTix.GlossQC.AppCode
                 var standards = measureDataList.FindAll(i => i.DataType == EnumMeasureDataType.Standard).OrderBy(i => i.Index);
                 foreach (var standard in standards)
                 {
-                    var ds = ViewConvert2DataRow(columns, dt, standard, us);
+                    var standardRow = ViewConvert2DataRow(columns, dt, standard, enUsCulture);
                     // Standards mark the owning-standard column with "-", and each sample below
                     // gets its standard's name.
-                    ds[MultiLanguage.ToMultiLanguage("所属标样名称")] = "-";
-                    dt.Rows.Add(ds);
+                    standardRow[MultiLanguage.ToMultiLanguage("所属标样名称")] = "-";
+                    dt.Rows.Add(standardRow);
                     var samples = measureDataList.FindAll(i => i.DataType == EnumMeasureDataType.Sample && i.GroupUid == standard.GroupUid).OrderBy(i => i.Index);
                     foreach (var sample in samples)
                     {
-                        var ds_data = ViewConvert2DataRow(columns, dt, sample, us);
-                        ds_data[MultiLanguage.ToMultiLanguage("所属标样名称")] = standard.Name;
-                        dt.Rows.Add(ds_data);
+                        var sampleRow = ViewConvert2DataRow(columns, dt, sample, enUsCulture);
+                        sampleRow[MultiLanguage.ToMultiLanguage("所属标样名称")] = standard.Name;
+                        dt.Rows.Add(sampleRow);
                     }
                 }
                 string tmpFilepath = "";
@@ -768,19 +768,19 @@ namespace LorvaTix.GlossQC.AppCode
             }
         }
 
-        private DataRow ViewConvert2DataRow(List<ColumnInfo> columns, DataTable dataTable, ViewMeasureData data, System.Globalization.CultureInfo us)
+        private DataRow ViewConvert2DataRow(List<ColumnInfo> columns, DataTable dataTable, ViewMeasureData data, System.Globalization.CultureInfo enUsCulture)
         {
             DataRow dr = dataTable.NewRow();
             foreach (ColumnInfo col in columns)
             {
-                PropertyInfo proInf = data.GetType().GetProperty(col.Code);
-                if (proInf != null)
+                PropertyInfo property = data.GetType().GetProperty(col.Code);
+                if (property != null)
                 {
                     string proValue = string.Empty;
                     // Values are formatted with en-US culture so that double.TryParse below reads
                     // a "." decimal point.
-                    var _value = proInf.GetValue(data, BindingFlags.Default, null, null, us);
-                    proValue = _value?.ToString();
+                    var value = property.GetValue(data, BindingFlags.Default, null, null, enUsCulture);
+                    proValue = value?.ToString();
                     if (col.ValueType == EnumValueType.Decimal)
                     {
                         if (double.TryParse(proValue, out var v))
@@ -794,7 +794,7 @@ namespace LorvaTix.GlossQC.AppCode
                     }
                     else
                     {
-                        if (_value == null)
+                        if (value == null)
                         {
                             dr[col.Caption] = DBNull.Value;
                         }
@@ -830,10 +830,10 @@ namespace LorvaTix.GlossQC.AppCode
                 }
                 filePath = fileDialog.FileName;
             }
-            var ex = Path.GetExtension(filePath).ToLower();
+            var extension = Path.GetExtension(filePath).ToLower();
             string errorInfo = null;
             // Extensions other than .hpg or .xlsx write nothing but are still reported as saved.
-            switch (ex)
+            switch (extension)
             {
                 case ".hpg":
                     errorInfo = SaveHpgFile(MeasureDataList, filePath);
