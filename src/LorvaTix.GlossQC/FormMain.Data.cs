@@ -267,9 +267,9 @@ namespace LorvaTix.GlossQC
                     // positions for the same page window.
                     DataIndex = 0;
                     // The standard takes position 1 only in gloss mode, so every sample's position
-                    // is shifted by one there. Values equal to Display__ are skipped, so no point
+                    // is shifted by one there. Values equal to NoValueText are skipped, so no point
                     // is drawn for them.
-                    if (IsGloss) { DataIndex++; if (DataIndex >= CurStart && DataIndex <= CurEnd && standard.Gloss_20_Text != GlobalDataHandler.Display__) lineSeries_20.Points.Add(new SeriesPoint(standard.Name, standard.Gloss_20_Text)); }
+                    if (IsGloss) { DataIndex++; if (DataIndex >= CurStart && DataIndex <= CurEnd && standard.Gloss_20_Text != GlobalDataHandler.NoValueText) lineSeries_20.Points.Add(new SeriesPoint(standard.Name, standard.Gloss_20_Text)); }
                     foreach (var item in curves)
                     {
                         // DataIndex advances even when a point is skipped. This keeps paging tied
@@ -277,8 +277,8 @@ namespace LorvaTix.GlossQC
                         DataIndex++;
                         if (DataIndex >= CurStart && DataIndex <= CurEnd)
                         {
-                            if (IsGloss && item.Gloss_20_Text == GlobalDataHandler.Display__) continue;
-                            if (!IsGloss && item.DGloss_20_Text == GlobalDataHandler.Display__) continue;
+                            if (IsGloss && item.Gloss_20_Text == GlobalDataHandler.NoValueText) continue;
+                            if (!IsGloss && item.DGloss_20_Text == GlobalDataHandler.NoValueText) continue;
                             lineSeries_20.Points.Add(new SeriesPoint(item.Name, IsGloss ? item.Gloss_20_Text : item.DGloss_20_Text));
                         }
                     }
@@ -289,14 +289,14 @@ namespace LorvaTix.GlossQC
                 {//60数据
                     var lineSeries_60 = new Series(GlossTypeName + "-60°", ViewType.Line) { View = new LineSeriesView() { MarkerVisibility = DevExpress.Utils.DefaultBoolean.True } };
                     DataIndex = 0;
-                    if (IsGloss) { DataIndex++; if (DataIndex >= CurStart && DataIndex <= CurEnd && standard.Gloss_60_Text != GlobalDataHandler.Display__) lineSeries_60.Points.Add(new SeriesPoint(standard.Name, standard.Gloss_60_Text)); }
+                    if (IsGloss) { DataIndex++; if (DataIndex >= CurStart && DataIndex <= CurEnd && standard.Gloss_60_Text != GlobalDataHandler.NoValueText) lineSeries_60.Points.Add(new SeriesPoint(standard.Name, standard.Gloss_60_Text)); }
                     foreach (var item in curves)
                     {
                         DataIndex++;
                         if (DataIndex >= CurStart && DataIndex <= CurEnd)
                         {
-                            if (IsGloss && item.Gloss_60_Text == GlobalDataHandler.Display__) continue;
-                            if (!IsGloss && item.DGloss_60_Text == GlobalDataHandler.Display__) continue;
+                            if (IsGloss && item.Gloss_60_Text == GlobalDataHandler.NoValueText) continue;
+                            if (!IsGloss && item.DGloss_60_Text == GlobalDataHandler.NoValueText) continue;
                             lineSeries_60.Points.Add(new SeriesPoint(item.Name, IsGloss ? item.Gloss_60_Text : item.DGloss_60_Text));
                         }
                     }
@@ -307,14 +307,14 @@ namespace LorvaTix.GlossQC
                 {
                     var lineSeries_85 = new Series(GlossTypeName + "-85°", ViewType.Line) { View = new LineSeriesView() { MarkerVisibility = DevExpress.Utils.DefaultBoolean.True } };
                     DataIndex = 0;
-                    if (IsGloss) { DataIndex++; if (DataIndex >= CurStart && DataIndex <= CurEnd && standard.Gloss_85_Text != GlobalDataHandler.Display__) lineSeries_85.Points.Add(new SeriesPoint(standard.Name, standard.Gloss_85_Text)); }
+                    if (IsGloss) { DataIndex++; if (DataIndex >= CurStart && DataIndex <= CurEnd && standard.Gloss_85_Text != GlobalDataHandler.NoValueText) lineSeries_85.Points.Add(new SeriesPoint(standard.Name, standard.Gloss_85_Text)); }
                     foreach (var item in curves)
                     {
                         DataIndex++;
                         if (DataIndex >= CurStart && DataIndex <= CurEnd)
                         {
-                            if (IsGloss && item.Gloss_85_Text == GlobalDataHandler.Display__) continue;
-                            if (!IsGloss && item.DGloss_85_Text == GlobalDataHandler.Display__) continue;
+                            if (IsGloss && item.Gloss_85_Text == GlobalDataHandler.NoValueText) continue;
+                            if (!IsGloss && item.DGloss_85_Text == GlobalDataHandler.NoValueText) continue;
                             lineSeries_85.Points.Add(new SeriesPoint(item.Name, IsGloss ? item.Gloss_85_Text : item.DGloss_85_Text));
                         }
                     }

@@ -215,7 +215,7 @@ namespace Glossmeter
                 if (Meter.Standards.Count >= Meter.StandardCapacity) return Code(false, EnumErrorCode.StandardMax);
                 data.Name = (byte[])data.Name?.Clone();
                 Meter.Standards.Add(new StoredStandard { Data = data });
-                return Code(true, 0);
+                return Code(true, EnumErrorCode.Success);
             });
         }
 
@@ -233,7 +233,7 @@ namespace Glossmeter
         /// <summary>删除所有标样</summary>
         public async Task<bool> SendDelAllStandardAsyc()
         {
-            return (await Run(() => { Meter.Standards.Clear(); return Code(true, 0); }).ConfigureAwait(false)).Success;
+            return (await Run(() => { Meter.Standards.Clear(); return Code(true, EnumErrorCode.Success); }).ConfigureAwait(false)).Success;
         }
 
         /// <summary>定标数据条数</summary>
@@ -295,7 +295,7 @@ namespace Glossmeter
         /// <summary>下载标准化系数</summary>
         public Task<DeviceResult> SendStandardizeCoefficientAsync<T>(T content) where T : struct
         {
-            return Run(() => { Meter.Coefficients[typeof(T)] = content; return Code(true, 0); });
+            return Run(() => { Meter.Coefficients[typeof(T)] = content; return Code(true, EnumErrorCode.Success); });
         }
 
         /// <summary>最近一次测量的原始数据</summary>

@@ -139,7 +139,7 @@ namespace LorvaTix.GlossQC.AppCode
             color = KnownColor.Black;
             if (tolerance == null || dGloss == null)
             {
-                return GlobalDataHandler.Display__;
+                return GlobalDataHandler.NoValueText;
             }
             // Both bounds are inclusive, so a difference equal to the floor or the ceiling counts
             // as within tolerance.

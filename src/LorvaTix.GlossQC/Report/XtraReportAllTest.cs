@@ -142,7 +142,7 @@ namespace LorvaTix.GlossQC.Report
                     foreach (ViewMeasureData data in datas)
                     {
                         string value = Text(Value(data, "Gloss_" + (int)angle + "_Text"));
-                        if (value != GlobalDataHandler.Display__) series.Points.Add(new SeriesPoint(data.Name, value));
+                        if (value != GlobalDataHandler.NoValueText) series.Points.Add(new SeriesPoint(data.Name, value));
                     }
                     chart.Series.Add(series);
                 }

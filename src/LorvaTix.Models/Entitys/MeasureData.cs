@@ -66,13 +66,13 @@ namespace LorvaTix.Models.Entitys
         // Standards carry no difference or judgement, so they show an empty cell.
         private string DText(float? value, EnumMeasureAngle angle)
         {
-            if (value == null) return DataType == EnumMeasureDataType.Standard ? string.Empty : GlobalDataHandler.Display__;
+            if (value == null) return DataType == EnumMeasureDataType.Standard ? string.Empty : GlobalDataHandler.NoValueText;
             return GlobalDataHandler.GetDifferenceText(value.Value, angle);
         }
 
         private string PText(string value)
         {
-            if (string.IsNullOrEmpty(value)) return DataType == EnumMeasureDataType.Standard ? string.Empty : GlobalDataHandler.Display__;
+            if (string.IsNullOrEmpty(value)) return DataType == EnumMeasureDataType.Standard ? string.Empty : GlobalDataHandler.NoValueText;
             return value;
         }
     }

@@ -57,10 +57,10 @@ namespace LorvaTix.Models.Settings
                 foreach (EnumMeasureAngle angle in new[] { EnumMeasureAngle.Angle_20, EnumMeasureAngle.Angle_60, EnumMeasureAngle.Angle_85 })
                 {
                     if (!MeasureAngles.Contains(angle)) continue;
-                    string a = ((int)angle).ToString();
-                    cols.Add(Column("Gloss_" + a + "_Text", a + "°", EnumShowLocation.Standard, EnumValueType.Gloss, angle, 80));
-                    cols.Add(Column("DGloss_" + a + "_Text", "d" + a + "°", EnumShowLocation.Sample, EnumValueType.Gloss, angle, 80));
-                    cols.Add(Column("PGloss_" + a + "_Text", "P/F d" + a + "°", EnumShowLocation.Sample, EnumValueType.Gloss, angle, 80));
+                    string angleText = ((int)angle).ToString();
+                    cols.Add(Column("Gloss_" + angleText + "_Text", angleText + "°", EnumShowLocation.Standard, EnumValueType.Gloss, angle, 80));
+                    cols.Add(Column("DGloss_" + angleText + "_Text", "d" + angleText + "°", EnumShowLocation.Sample, EnumValueType.Gloss, angle, 80));
+                    cols.Add(Column("PGloss_" + angleText + "_Text", "P/F d" + angleText + "°", EnumShowLocation.Sample, EnumValueType.Gloss, angle, 80));
                 }
                 cols.Add(Column("CreateTime", "测量时间", EnumShowLocation.Standard, EnumValueType.Date, null, 150));
                 cols.Add(Column("Remark", "备注", EnumShowLocation.Standard, EnumValueType.Text, null, 150));
@@ -84,10 +84,10 @@ namespace LorvaTix.Models.Settings
             int index = 3;
             foreach (EnumMeasureAngle angle in s.MeasureAngles)
             {
-                string a = ((int)angle).ToString();
-                s.PrintColumns.Add(new ColumnInfo { Code = "Gloss_" + a + "_Text", Caption = a + "°", SortIndex = index++, MeasureAngle = angle, ValueType = EnumValueType.Gloss });
-                s.PrintColumns.Add(new ColumnInfo { Code = "DGloss_" + a + "_Text", Caption = "d" + a + "°", SortIndex = index++, MeasureAngle = angle, ValueType = EnumValueType.Gloss });
-                s.PrintColumns.Add(new ColumnInfo { Code = "PGloss_" + a + "_Text", Caption = "P/F d" + a + "°", SortIndex = index++, MeasureAngle = angle, ValueType = EnumValueType.Gloss });
+                string angleText = ((int)angle).ToString();
+                s.PrintColumns.Add(new ColumnInfo { Code = "Gloss_" + angleText + "_Text", Caption = angleText + "°", SortIndex = index++, MeasureAngle = angle, ValueType = EnumValueType.Gloss });
+                s.PrintColumns.Add(new ColumnInfo { Code = "DGloss_" + angleText + "_Text", Caption = "d" + angleText + "°", SortIndex = index++, MeasureAngle = angle, ValueType = EnumValueType.Gloss });
+                s.PrintColumns.Add(new ColumnInfo { Code = "PGloss_" + angleText + "_Text", Caption = "P/F d" + angleText + "°", SortIndex = index++, MeasureAngle = angle, ValueType = EnumValueType.Gloss });
             }
             return s;
         }

@@ -12,7 +12,7 @@ namespace LorvaTix.Tools
     public static class GlobalDataHandler
     {
         /// <summary>未测量或无法计算时显示的占位符</summary>
-        public const string Display__ = "--";
+        public const string NoValueText = "--";
 
         /// <summary>标准黑玻璃折射率</summary>
         public const double BlackGlassIndex = 1.567;
@@ -49,7 +49,7 @@ namespace LorvaTix.Tools
         /// <summary>光泽度显示文本；未测量为占位符，GU 大于 100 时取整</summary>
         public static string GetGlossText(float gloss, EnumMeasureAngle angle)
         {
-            if (gloss < 0) return Display__;
+            if (gloss < 0) return NoValueText;
             int places = GlobalSettings.QCDeviceSetting.Unit == EnumUnit.GU && gloss > 100 ? 0 : GetDecimalPlaces();
             return GetGlossValue(gloss, angle).ToString("F" + places, CultureInfo.InvariantCulture);
         }

@@ -215,13 +215,13 @@ namespace DevExpress.XtraBars.Docking
             g.DrawRectangle(SystemPens.ControlDark, c.X, c.Y, c.Width - 1, Height - c.Y - (dock == DockingStyle.Top ? Grip : 0) - 1);
             TextRenderer.DrawText(g, Text, Font, new Rectangle(c.X + 6, c.Y, c.Width - CaptionH - 8, c.Height), Color.FromArgb(30, 40, 60),
                 TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis | TextFormatFlags.SingleLine);
-            var x = CloseRect;
-            if (!x.IsEmpty)
+            var closeRect = CloseRect;
+            if (!closeRect.IsEmpty)
                 using (var p = new Pen(Color.FromArgb(70, 80, 100), 1.6f))
                 {
                     int m = 7;
-                    g.DrawLine(p, x.Left + m, x.Top + m, x.Right - m, x.Bottom - m);
-                    g.DrawLine(p, x.Right - m, x.Top + m, x.Left + m, x.Bottom - m);
+                    g.DrawLine(p, closeRect.Left + m, closeRect.Top + m, closeRect.Right - m, closeRect.Bottom - m);
+                    g.DrawLine(p, closeRect.Right - m, closeRect.Top + m, closeRect.Left + m, closeRect.Bottom - m);
                 }
         }
 

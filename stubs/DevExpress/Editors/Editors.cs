@@ -180,11 +180,10 @@ namespace DevExpress.XtraEditors
             buttonPanel.Controls.Clear();
             foreach (var b in Properties.Buttons.Where(x => x.Visible))
             {
-                var eb = b;
                 bool arrow = b.Kind == ButtonPredefines.Combo || b.Kind == ButtonPredefines.Down || b.Kind == ButtonPredefines.DropDown;
                 var btn = new EditButton { Arrow = arrow, Caption = arrow ? "" : ButtonText(b), Enabled = b.Enabled, Image = b.ImageOptions.Image, Height = Height };
                 btn.Width = b.Width > 0 ? b.Width : Math.Max(20, TextRenderer.MeasureText(btn.Caption, Font).Width + 12);
-                btn.Click += (s, e) => Properties.RaiseButtonClick(this, eb);
+                btn.Click += (s, e) => Properties.RaiseButtonClick(this, b);
                 buttonPanel.Controls.Add(btn);
             }
         }

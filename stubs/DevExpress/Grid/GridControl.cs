@@ -53,8 +53,8 @@ namespace DevExpress.XtraGrid
                 var old = dataSource as IBindingList;
                 if (old != null) old.ListChanged -= OnListChanged;
                 dataSource = value;
-                var nb = List as IBindingList;
-                if (nb != null) nb.ListChanged += OnListChanged;
+                var newList = List as IBindingList;
+                if (newList != null) newList.ListChanged += OnListChanged;
                 var v = mainView as GridView;
                 if (v != null) v.OnDataSourceChanged();
             }

@@ -395,14 +395,14 @@ namespace DevExpress.XtraGrid.Views.Grid
             var info = new GridHitInfo();
             var b = Box;
             if (b == null) return info;
-            var h = b.HitTest(pt.X, pt.Y);
-            if (h.RowIndex >= 0 && h.RowIndex < RowCount && (h.Type == DataGridViewHitTestType.Cell || h.Type == DataGridViewHitTestType.RowHeader))
+            var hit = b.HitTest(pt.X, pt.Y);
+            if (hit.RowIndex >= 0 && hit.RowIndex < RowCount && (hit.Type == DataGridViewHitTestType.Cell || hit.Type == DataGridViewHitTestType.RowHeader))
             {
-                info.RowHandle = h.RowIndex;
-                info.HitTest = h.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell : GridHitTest.RowIndicator;
-                info.Column = ColumnAt(h.ColumnIndex);
+                info.RowHandle = hit.RowIndex;
+                info.HitTest = hit.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell : GridHitTest.RowIndicator;
+                info.Column = ColumnAt(hit.ColumnIndex);
             }
-            else if (h.Type == DataGridViewHitTestType.ColumnHeader) { info.HitTest = GridHitTest.Column; info.Column = ColumnAt(h.ColumnIndex); }
+            else if (hit.Type == DataGridViewHitTestType.ColumnHeader) { info.HitTest = GridHitTest.Column; info.Column = ColumnAt(hit.ColumnIndex); }
             return info;
         }
 
